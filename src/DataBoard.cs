@@ -155,8 +155,8 @@ public class DataBoard : MonoBehaviour {
 		SetEquip(EquipPartId.ID.ARMOR,     eng ? heroSt.GetArmorParam().mNameEng : heroSt.GetArmorParam().mNameJpn, heroSt.GetArmorLevel()      );
 		SetEquip(EquipPartId.ID.SHIELD,    eng ? heroSt.GetShieldParam().mNameEng : heroSt.GetShieldParam().mNameJpn, heroSt.GetShieldLevel()    );
 		// An empty accessory or pet slot passes level 0, which SetEquip treats as empty.
-		SetEquip(EquipPartId.ID.ACCESSORY, eng ? heroSt.GetAccessoryParam().mNameEng : heroSt.GetAccessoryParam().mNameJpn, heroSt.GetAccessoryParam().mAccessoryId == AccessoryId.ID.ENUM_NONE ? 0 : heroSt.GetAccessoryLevel() );
-		SetEquip(EquipPartId.ID.PET,       eng ? heroSt.GetPetParam().mNameEng : heroSt.GetPetParam().mNameJpn, heroSt.GetPetParam().mMonsterId == MonsterId.ID.ENUM_NONE ? 0 : heroSt.GetPetLevel());
+		SetEquip(EquipPartId.ID.ACCESSORY, eng ? heroSt.GetAccessoryParam().mNameEng : heroSt.GetAccessoryParam().mNameJpn, heroSt.GetAccessoryParam().mAccessoryId == AccessoryId.ID.ZERO ? 0 : heroSt.GetAccessoryLevel() );
+		SetEquip(EquipPartId.ID.PET,       eng ? heroSt.GetPetParam().mNameEng : heroSt.GetPetParam().mNameJpn, heroSt.GetPetParam().mMonsterId == MonsterId.ID.ZERO ? 0 : heroSt.GetPetLevel());
 	}
 
 	public void UpdateSkillBoard(HeroStatusData heroSt) {

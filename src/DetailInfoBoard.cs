@@ -86,7 +86,7 @@ public class DetailInfoBoard : MonoBehaviour {
         // Each hero has three skill slots; an empty slot adds no rows, and a filled one adds a
         // name row and a description row.
         for(int cnt = 0; cnt < 3; cnt++){
-            if(st.GetSkillParam(cnt).mSkillId != SkillId.ID.NONE){
+            if(st.GetSkillParam(cnt).mSkillId != SkillId.ID.ZERO){
                 GetLine(index++, lineNum++).InitDetailInfoLine
                     ("・" + st.GetSkillParam(cnt).CreateNameStr(eng,st.GetSkillLevel(cnt)), string.Empty);
                 GetLine(index++, lineNum++).InitDetailInfoLine

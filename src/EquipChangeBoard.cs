@@ -71,7 +71,7 @@ public class EquipChangeBoard : MonoBehaviour
 	private MonsterId.ID				mPrevPetId;
 	private int							mItemNum = 1;
 	private int							mPrevLevel = 1;
-	private long[]						mPrevStatusValueArray = new long[StatusId.NUM];
+	private long[]						mPrevStatusValueArray = new long[(int)StatusId.ID.NUM];
 	private int							mPrevWeight = 1;
 	private int							mPrevMoveSpeed = 1;
 	private int							mPrevTackle = 1;
@@ -118,7 +118,7 @@ public class EquipChangeBoard : MonoBehaviour
 		InitListButtons();
 
 		// 変更前の値を記録.
-		for ( int i = 0; i < StatusId.NUM; i++ ){
+		for ( int i = 0; i < (int)StatusId.ID.NUM; i++ ){
 			mPrevStatusValueArray[i] = UNIT_HERO.GetStatusData().GetStatusValue( (StatusId.ID)i );
 		}
 		mPrevWeight   = UNIT_HERO.GetStatusData().GetWeightValue();
@@ -128,19 +128,19 @@ public class EquipChangeBoard : MonoBehaviour
 		mOpenWaitCount = OPEN_WAIT_TIME;
 
 		// ロード演出.
-		OAE_LOADING.ToActiveInstant();
+		OAE_LOADING.ToActiveInstant(1f);
 
 		switch( id ){
 			case EquipPartId.ID.WEAPON:
 				mPrevLevel		= UNIT_HERO.GetStatusData().GetWeaponLevel();
 				mPrevWeaponId	= UNIT_HERO.GetStatusData().GetWeaponParam().mWeaponId;
 				mItemNum = Global.Instance.GetBoxSD( id ).CountHasWeaponNum();
-				BSF_LIST_NUM.UpdateString( mItemNum + "/" + WeaponId.NUM );
+				BSF_LIST_NUM.UpdateString( mItemNum + "/" + (int)WeaponId.ID.NUM );
 				// Applying the current gear once fills the name, level and stat display for the
 				// part being edited.
 				ChangeWeapon( mPrevWeaponId, mPrevLevel );
 				int weaponCount = 0;
-				for ( WeaponId.ID wid = WeaponId.ID.SHORT_SWORD; wid < WeaponId.ID.NUM; wid++ ){
+				for ( WeaponId.ID wid = WeaponId.ID.ZERO + 1; wid < WeaponId.ID.NUM; wid++ ){
 					int lv = Global.Instance.GetBoxSD( id ).GetWeaponLevel( wid );
 					if ( lv > 0 ){
 						GetHasEquipListItem( weaponCount ).InitWeapon( wid, lv );
@@ -156,10 +156,10 @@ public class EquipChangeBoard : MonoBehaviour
 				mPrevLevel		= UNIT_HERO.GetStatusData().GetArmorLevel();
 				mPrevArmorId	= UNIT_HERO.GetStatusData().GetArmorParam().mArmorId;
 				mItemNum = Global.Instance.GetBoxSD( id ).CountHasArmorNum();
-				BSF_LIST_NUM.UpdateString( mItemNum + "/" + ArmorId.NUM );
+				BSF_LIST_NUM.UpdateString( mItemNum + "/" + (int)ArmorId.ID.NUM );
 				ChangeArmor( mPrevArmorId, mPrevLevel );
 				int armorCount = 0;
-				for ( ArmorId.ID wid = ArmorId.ID.NONE + 1; wid < ArmorId.ID.NUM; wid++ ){
+				for ( ArmorId.ID wid = ArmorId.ID.ZERO + 1; wid < ArmorId.ID.NUM; wid++ ){
 					int lv = Global.Instance.GetBoxSD( id ).GetArmorLevel( wid );
 					if ( lv > 0 ){
 						GetHasEquipListItem( armorCount ).InitArmor( wid, lv );
@@ -173,10 +173,10 @@ public class EquipChangeBoard : MonoBehaviour
 				mPrevLevel		= UNIT_HERO.GetStatusData().GetShieldLevel();
 				mPrevShieldId	= UNIT_HERO.GetStatusData().GetShieldParam().mShieldId;
 				mItemNum = Global.Instance.GetBoxSD( id ).CountHasShieldNum();
-				BSF_LIST_NUM.UpdateString( mItemNum + "/" + ShieldId.NUM );
+				BSF_LIST_NUM.UpdateString( mItemNum + "/" + (int)ShieldId.ID.NUM );
 				ChangeShield( mPrevShieldId, mPrevLevel );
 				int shieldCount = 0;
-				for ( ShieldId.ID wid = ShieldId.ID.WOOD_SHIELD; wid < ShieldId.ID.NUM; wid++ ){
+				for ( ShieldId.ID wid = ShieldId.ID.ZERO + 1; wid < ShieldId.ID.NUM; wid++ ){
 					int lv = Global.Instance.GetBoxSD( id ).GetShieldLevel( wid );
 					if ( lv > 0 ){
 						GetHasEquipListItem( shieldCount ).InitShield( wid, lv );
@@ -193,10 +193,10 @@ public class EquipChangeBoard : MonoBehaviour
 				// it when its level is above zero; the counter shows the total without that row,
 				// e.g. 4 owned gives mItemNum 5 and a label of "4/..." against NUM minus one.
 				mItemNum = Global.Instance.GetBoxSD( id ).CountHasAccessoryNum() + 1;
-				BSF_LIST_NUM.UpdateString( (mItemNum-1) + "/" + (AccessoryId.NUM - 1) );
+				BSF_LIST_NUM.UpdateString( (mItemNum-1) + "/" + ((int)AccessoryId.ID.NUM - 1) );
 				ChangeAccessory( mPrevAccessoryId, mPrevLevel );
 				int accessoryCount = 0;
-				for ( AccessoryId.ID wid = AccessoryId.ID.NONE; (int)wid < AccessoryId.NUM; wid++ ){
+				for ( AccessoryId.ID wid = AccessoryId.ID.ZERO; (int)wid < (int)AccessoryId.ID.NUM; wid++ ){
 					int lv = Global.Instance.GetBoxSD( id ).GetAccessoryLevel( wid );
 					if ( lv > 0 ){
 						GetHasEquipListItem( accessoryCount ).InitAccessory( wid, lv );
@@ -212,10 +212,10 @@ public class EquipChangeBoard : MonoBehaviour
 				// Same rule as accessories: the "none" row is counted in mItemNum but left out of
 				// the displayed total, which is why the label subtracts one on both sides.
 				mItemNum = Global.Instance.GetBoxSD( id ).CountHasPetNum() + 1;
-				BSF_LIST_NUM.UpdateString( (mItemNum-1) + "/" + (MonsterId.NUM - 1) );
+				BSF_LIST_NUM.UpdateString( (mItemNum-1) + "/" + ((int)MonsterId.ID.NUM - 1) );
 				ChangePet( mPrevPetId, mPrevLevel );
 				int petCount = 0;
-				for ( MonsterId.ID wid = MonsterId.ID.NONE; (int)wid < MonsterId.NUM; wid++ ){
+				for ( MonsterId.ID wid = MonsterId.ID.ZERO; (int)wid < (int)MonsterId.ID.NUM; wid++ ){
 					int lv = Global.Instance.GetBoxSD( id ).GetPetLevel( wid );
 					if ( lv > 0 ){
 						GetHasEquipListItem( petCount ).InitPet( wid, lv );
@@ -255,7 +255,7 @@ public class EquipChangeBoard : MonoBehaviour
 		// 開く演出.
 		ObjActiveEffector oae = GetComponent<ObjActiveEffector>();
 		if ( oae != null ){
-			oae.ToActive( ObjActiveEffector.TYPE.SCALE_X, 1 );
+			oae.ToActive( ObjActiveEffector.TYPE.SCALE_X, 1, 0f, JUMP_TIME );
 		}else{
 			gameObject.SetActive( true );
 		}
@@ -430,7 +430,7 @@ public class EquipChangeBoard : MonoBehaviour
 		}
 
 		// ロード演出.
-		OAE_LOADING.ToActiveInstant();
+		OAE_LOADING.ToActiveInstant(1f);
 
 		// Shows the loading cover at once, then shrinks it away over 0.2 s; while it is active,
 		// BtnOk and BtnCancel reject input, so a page cannot be confirmed mid-redraw.
@@ -671,7 +671,7 @@ public class EquipChangeBoard : MonoBehaviour
 		
 		// NONE is a valid pick that takes the accessory off, so level and name are blanked instead
 		// of read from a param.
-		if ( id == AccessoryId.ID.NONE ){
+		if ( id == AccessoryId.ID.ZERO ){
 			BSF_LEVEL.UpdateString( string.Empty );
 			if ( isEng ){
 				BSF_NAME.UpdateString( string.Empty );
@@ -688,9 +688,9 @@ public class EquipChangeBoard : MonoBehaviour
 		}
 		
 		StatusId.ID add1StatusId = UNIT_HERO.GetStatusData().GetAccessoryParam().GetAddStatusIdByRank(0);		
-		// A rank with no bonus returns an id at or past StatusId.NUM; the check both blanks that
+		// A rank with no bonus returns an id at or past (int)StatusId.ID.NUM; the check both blanks that
 		// row and keeps the index inside mPrevStatusValueArray.
-		if ( (int)add1StatusId < StatusId.NUM ){
+		if ( (int)add1StatusId < (int)StatusId.ID.NUM ){
 			string plus1 = (UNIT_HERO.GetStatusData().GetStatusValue(add1StatusId) > mPrevStatusValueArray[(int)add1StatusId] ?  "{" : " ");
 			if ( isEng ){
 				plus1 += StatusId.GetName( add1StatusId, isEng );
@@ -709,7 +709,7 @@ public class EquipChangeBoard : MonoBehaviour
 		}
 
 		StatusId.ID add2StatusId = UNIT_HERO.GetStatusData().GetAccessoryParam().GetAddStatusIdByRank(1);		
-		if ( (int)add2StatusId < StatusId.NUM ){
+		if ( (int)add2StatusId < (int)StatusId.ID.NUM ){
 			string plus2 = (UNIT_HERO.GetStatusData().GetStatusValue(add2StatusId) > mPrevStatusValueArray[(int)add2StatusId] ?  "{" : " ");
 			if ( isEng ){
 				plus2 += StatusId.GetName( add2StatusId, isEng );
@@ -748,7 +748,7 @@ public class EquipChangeBoard : MonoBehaviour
 		
 		bool isEng = Global.Instance.IsEnglish();
 		
-		if ( id == MonsterId.ID.NONE ){
+		if ( id == MonsterId.ID.ZERO ){
 			BSF_LEVEL.UpdateString( string.Empty );
 			if ( isEng ){
 				BSF_NAME.UpdateString( string.Empty );
@@ -769,7 +769,7 @@ public class EquipChangeBoard : MonoBehaviour
 		UpdateCommonInfo();
 		
 		StatusId.ID add1StatusId = UNIT_HERO.GetStatusData().GetPetParam().GetPetStatusIdByRank(0);		
-		if ( (int)add1StatusId < StatusId.NUM ){
+		if ( (int)add1StatusId < (int)StatusId.ID.NUM ){
 			string plus1 = (UNIT_HERO.GetStatusData().GetStatusValue(add1StatusId) > mPrevStatusValueArray[(int)add1StatusId] ?  "{" : " ");
 			if ( isEng ){
 				plus1 += StatusId.GetName( add1StatusId, isEng );
@@ -788,7 +788,7 @@ public class EquipChangeBoard : MonoBehaviour
 		}
 		
 		StatusId.ID add2StatusId = UNIT_HERO.GetStatusData().GetPetParam().GetPetStatusIdByRank(1);		
-		if ( (int)add2StatusId < StatusId.NUM ){
+		if ( (int)add2StatusId < (int)StatusId.ID.NUM ){
 			string plus2 = (UNIT_HERO.GetStatusData().GetStatusValue(add2StatusId) > mPrevStatusValueArray[(int)add2StatusId] ?  "{" : " ");
 			if ( isEng ){
 				plus2 += StatusId.GetName( add2StatusId, isEng );
@@ -807,7 +807,7 @@ public class EquipChangeBoard : MonoBehaviour
 		}
 		
 		StatusId.ID add3StatusId = UNIT_HERO.GetStatusData().GetPetParam().GetPetStatusIdByRank(2);		
-		if ( (int)add3StatusId < StatusId.NUM ){
+		if ( (int)add3StatusId < (int)StatusId.ID.NUM ){
 			string plus3 = (UNIT_HERO.GetStatusData().GetStatusValue(add3StatusId) > mPrevStatusValueArray[(int)add3StatusId] ?  "{" : " ");
 			if ( isEng ){
 				plus3 += StatusId.GetName( add3StatusId, isEng );
@@ -946,7 +946,7 @@ public class EquipChangeBoard : MonoBehaviour
 		if ( action ){
 			ObjActiveEffector oae = IMG_HERO_WEAPON.GetComponent<ObjActiveEffector>();
 			if ( oae != null ){
-				oae.ToActive( ObjActiveEffector.TYPE.HIGHLIGHT_XY_NYON, 1.0f, 0.05f );
+				oae.ToActive( ObjActiveEffector.TYPE.HIGHLIGHT_XY_NYON, 1.0f, 0.05f, 0.1f );
 			}
 			mJumpCount = JUMP_TIME;
 		}
@@ -961,7 +961,7 @@ public class EquipChangeBoard : MonoBehaviour
 		if ( action ){
 			ObjActiveEffector oae = IMG_HERO_ARMOR.GetComponent<ObjActiveEffector>();
 			if ( oae != null ){
-				oae.ToActive( ObjActiveEffector.TYPE.HIGHLIGHT_XY_NYON, 1.0f, 0.05f );
+				oae.ToActive( ObjActiveEffector.TYPE.HIGHLIGHT_XY_NYON, 1.0f, 0.05f, 0.1f );
 			}
 			mJumpCount = JUMP_TIME;
 		}
@@ -976,7 +976,7 @@ public class EquipChangeBoard : MonoBehaviour
 		if ( action ){
 			ObjActiveEffector oae = IMG_HERO_SHIELD.GetComponent<ObjActiveEffector>();
 			if ( oae != null ){
-				oae.ToActive( ObjActiveEffector.TYPE.HIGHLIGHT_XY_NYON, 1.0f, 0.05f );
+				oae.ToActive( ObjActiveEffector.TYPE.HIGHLIGHT_XY_NYON, 1.0f, 0.05f, 0.1f );
 			}
 			mJumpCount = JUMP_TIME;
 		}
@@ -1008,7 +1008,7 @@ public class EquipChangeBoard : MonoBehaviour
 		if ( action ){
 			ObjActiveEffector oae = IMG_PET_BODY.GetComponent<ObjActiveEffector>();
 			if ( oae != null ){
-				oae.ToActive( ObjActiveEffector.TYPE.HIGHLIGHT_XY_NYON, 1.0f, 0.05f );
+				oae.ToActive( ObjActiveEffector.TYPE.HIGHLIGHT_XY_NYON, 1.0f, 0.05f, 0.1f );
 			}
 		}
 	}

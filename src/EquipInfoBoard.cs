@@ -134,7 +134,7 @@ public class EquipInfoBoard : MonoBehaviour
 
 			// An empty accessory slot shows an empty name and level 0, yet the stat, weight and
 			// element rows below are still filled from this param.
-			if( accParam.mAccessoryId == AccessoryId.ID.NONE ){
+			if( accParam.mAccessoryId == AccessoryId.ID.ZERO ){
 				SetName  ( string.Empty, 0 );
 			}else{
 				SetName  ( isEng==true ? accParam.mNameEng : accParam.mNameJpn, accLv );
@@ -171,7 +171,7 @@ public class EquipInfoBoard : MonoBehaviour
 
 			// As with accessories, only the name is blanked for an empty pet slot; the stat and
 			// element rows still read from this param.
-			if( petParam.mMonsterId == MonsterId.ID.NONE ){
+			if( petParam.mMonsterId == MonsterId.ID.ZERO ){
 				SetName  ( string.Empty, 0 );
 			}else{
 				SetName  ( isEng==true ? petParam.mNameEng : petParam.mNameJpn, petLv );

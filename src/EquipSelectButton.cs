@@ -243,7 +243,7 @@ public class EquipSelectButton : MonoBehaviour
 		mAccessoryId = id;
 
 		// なしの場合は
-		if( id == AccessoryId.ID.NONE ){
+		if( id == AccessoryId.ID.ZERO ){
 			// An empty accessory slot is stored with level 0 so that choosing it passes level 0 to
 			// the change board, and no master data is read for NONE.
 			mLevel = 0;
@@ -301,7 +301,7 @@ public class EquipSelectButton : MonoBehaviour
 		mPetId		 = id;
 
 		// なしの場合は
-		if( id == MonsterId.ID.NONE ){
+		if( id == MonsterId.ID.ZERO ){
 			// Same as the accessory case: level 0, empty name, and no master data lookup for NONE.
 			mLevel = 0;
 			mName  = string.Empty;

@@ -14,7 +14,7 @@ public class FieldParamData
     public string mNameJpn = null;
 
     // BGM
-    public SoundId.ID mBgm = SoundId.ID.NOT_LOAD;
+    public SoundId.ID mBgm = SoundId.ID.NUM;
 
     // 絵 0:sea1_up 1:sea1_low 2:sea2_up 3:sea2_low
     public int mPicIndexes = 0;

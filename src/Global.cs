@@ -16,6 +16,11 @@ public class Global
     private static Global mInstance = null;
 
     /// <summary>
+    /// VIT 1段階あたりのライフ倍率
+    /// </summary>
+    public const int LIFE_SCALE = 5;
+
+    /// <summary>
     /// コンストラクタ
     /// </summary>
     public Global()

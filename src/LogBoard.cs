@@ -235,13 +235,13 @@ public class LogBoard : MonoBehaviour {
         bool isEnglish = Global.Instance.IsEnglish();
         if ( isEnglish ) {
             // NONE means there is no killer to name, so the monster lookup is skipped.
-            if ( mnsId != MonsterId.ID.NONE ) {
+            if ( mnsId != MonsterId.ID.ZERO ) {
                 AddLine( "Lost to " + MonsterParamMaster.GetParam( mnsId ).mNameEng + ". (" + distance + "km)", SPRITE_ICON_NONE );
             } else {
                 AddLine( "Game over. (" + distance + "km)", SPRITE_ICON_NONE );
             }
         } else {
-            if ( mnsId != MonsterId.ID.NONE ) {
+            if ( mnsId != MonsterId.ID.ZERO ) {
                 AddLine( MonsterParamMaster.GetParam( mnsId ).mNameJpn + "にやられた…。(" + distance + "km)", SPRITE_ICON_NONE );
             } else {
                 AddLine( "やられた…。(" + distance + "km)", SPRITE_ICON_NONE );

@@ -30,6 +30,8 @@ public class SoundId {
 		BGM_CAVE,
 		BGM_BOSS,
 		BGM_BUILDING,
+		BGM_MAP,
+		BGM_CASTLE,
 		JINGLE_GAME_START,
 		JINGLE_DROP,
 		JINGLE_DEATH,
@@ -69,6 +71,8 @@ public class SoundId {
 		case ID.BGM_CAVE:				return "Sounds/BGM022-070217-kazegakirisaku-mp3";
 		case ID.BGM_BOSS:				return "Sounds/BGM210-171031-imasuguketsudannwo-mp3";
 		case ID.BGM_BUILDING:			return "Sounds/BGM037-070602-sentakubiyori-mp3";
+		case ID.BGM_MAP:				return "Sounds/bgm_map";
+		case ID.BGM_CASTLE:				return "Sounds/bgm_castle";
 		case ID.JINGLE_GAME_START:		return "Sounds/ME017-100125-logo02-wav";
 		case ID.JINGLE_DROP:			return "Sounds/ME013-090610-get01-wav";
 		case ID.JINGLE_DEATH:			return "Sounds/ME049-151031-gameover08-wav";

@@ -215,14 +215,14 @@ public class UnitMonster : BaseObj
 		if (hero.GetStatusData().IsLive()) {
 			// ジャンプが終わったら距離調整.
 			if (!IsJumping()) {
-				SetLeftFlg(hero.GetPosX() < GetPosX());
+				SetLeftFlg(hero.GetPosX() < GetPosX(), false);
 				// The target sits 0.1 behind the hero, on the side opposite its facing.
 				float subX = (hero.GetPosX() + 0.1f * (hero.IsLeft() ? 1 : -1)) - GetPosX();
 				float subXAbs = Mathf.Abs(subX);
 				// Far gaps are closed by jumps, gaps between 0.02 and this threshold by walking,
 				// smaller ones are left alone.
 				if (subXAbs > 0.07f + 0.01f * (int)mStatusData.GetParam().mSizeId) {
-					SetLeftFlg(subX < 0f);
+					SetLeftFlg(subX < 0f, false);
 					DoJump(0.65f + 0.05f * (int)mStatusData.GetParam().mSizeId);
 					ChangePose(POSE.STEP);
 					ChangePic((mPicIndex == 0) ? 1 : 0);
@@ -233,7 +233,7 @@ public class UnitMonster : BaseObj
 		} else {
 			// 主人が死亡.
 			if (!IsJumping()) {
-				SetLeftFlg(hero.GetPosX() < GetPosX());
+				SetLeftFlg(hero.GetPosX() < GetPosX(), false);
 				DoJump(0.65f + 0.05f * (int)mStatusData.GetParam().mSizeId);
 				ChangePic((mPicIndex == 0) ? 1 : 0);
 				// Once the hero is dead the pet keeps jumping in place, randomly as STEP or HOP.
