@@ -71,7 +71,7 @@ namespace UnityEngine
 			return go;
 		}
 
-		// Unity copies the serialized fields: public ones of the game's scripts, all of the engine's.
+		// Unity copies the serialized fields: the public ones of the game's scripts, all of the engine's.
 		static void CopyFields(object src, object dst, Dictionary<object, object> map)
 		{
 			bool engine = src.GetType().Assembly == typeof(Object).Assembly;
@@ -79,7 +79,7 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || !(f.IsPublic || engine || f.IsDefined(typeof(SerializeField)))) continue;
+					if (f.IsNotSerialized || !(f.IsPublic || engine)) continue;
 					f.SetValue(dst, Remap(f.GetValue(src), map));
 				}
 			}
@@ -104,9 +104,6 @@ namespace UnityEngine
 			return v;
 		}
 	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class SerializeField : Attribute { }
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute
