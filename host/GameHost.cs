@@ -173,7 +173,8 @@ public class GameHost
 			string shown = o.GetComponent<Text>()?.text;
 			Component font = o.GetComponents(typeof(BitmapFont)).FirstOrDefault();
 			if (font != null) shown = ReadFont(o);
-			if (!string.IsNullOrEmpty(shown)) sb.Append(Path(o)).Append(": ").Append(shown).Append('\n');
+			if (string.IsNullOrEmpty(shown)) continue;
+			sb.Append(Path(o)).Append(": ").Append(shown.Replace("\r\n", "\n").Replace("\n", "\\n")).Append('\n');
 		}
 		return sb.ToString();
 	}
