@@ -64,6 +64,7 @@ public class GameHost
 		case "resume": Player.SendToAll("OnApplicationPause", false); Player.RunFrame(STEP); return;
 		case "screen": Console.Write(Screen()); return;
 		case "set": Set(words[1], string.Join(" ", words.Skip(2))); Player.RunFrame(STEP); return;
+		case "show": Console.WriteLine(words[1] + " = " + Show(words[1])); return;
 		}
 		Call(words[0], words.Skip(1).ToArray());
 		Player.RunFrame(STEP);
@@ -147,6 +148,17 @@ public class GameHost
 		}
 		PropertyInfo p = control.GetType().GetProperty(parts[2]);
 		p.SetValue(control, p.PropertyType == typeof(string) ? value : Convert(p.PropertyType, args, ref next));
+	}
+
+	/// <summary>`show Type.FIELD.member`: reads back a value that `screen` does not print.</summary>
+	public static object Show(string path)
+	{
+		string[] parts = path.Split('.');
+		object value = Find(parts[0]);
+		foreach (string name in parts.Skip(1)) {
+			value = (object)value.GetType().GetField(name)?.GetValue(value) ?? value.GetType().GetProperty(name).GetValue(value);
+		}
+		return value;
 	}
 
 	static IEnumerable<GameObject> Objects()
