@@ -74,6 +74,12 @@ public class GameHost
 	/// Type[i] the i-th active one.</summary>
 	public static Component Find(string spec)
 	{
+		return Find(spec, false);
+	}
+
+	/// <summary>As Find; with onScreen, only an active object (a tap reaches nothing else).</summary>
+	static Component Find(string spec, bool onScreen)
+	{
 		int index = -1;
 		int open = spec.IndexOf('[');
 		if (open >= 0) {
@@ -85,7 +91,7 @@ public class GameHost
 		List<Component> all = Objects().SelectMany(o => o.GetComponents(type)).ToList();
 		List<Component> active = all.Where(c => c.gameObject.activeInHierarchy).ToList();
 		if (index >= 0) return active[index];
-		return active.FirstOrDefault() ?? all.FirstOrDefault() ?? throw new ArgumentException("no " + spec + " in the scene");
+		return active.FirstOrDefault() ?? (onScreen ? null : all.FirstOrDefault()) ?? throw new ArgumentException("no " + spec + " on the screen");
 	}
 
 	public static T Find<T>(int index = -1) where T : Component
@@ -96,7 +102,7 @@ public class GameHost
 	static void Call(string target, string[] args)
 	{
 		int dot = target.LastIndexOf('.');
-		Component c = Find(target.Substring(0, dot));
+		Component c = Find(target.Substring(0, dot), true);
 		string name = target.Substring(dot + 1);
 		MethodInfo m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == name && Arity(x) == args.Length)
 			?? c.GetType().GetMethods().FirstOrDefault(x => x.Name == name)
