@@ -31,7 +31,7 @@ public static class SceneBuilder
 	static readonly Dictionary<string, string> INSIDE = new Dictionary<string, string> {
 		{ "ShopSelectBoard", "RoomBoard" }, { "WarpInputBoard", "RoomBoard" }, { "HouseServiceBoard", "RoomBoard" },
 		{ "ApologyBoard", "RoomBoard" }, { "EquipChangeBoard", "RoomBoard" }, { "EquipSetBoard", "RoomBoard" },
-		{ "RoomBackPanel", "RoomBoard" },
+		{ "RoomBackPanel", "RoomBoard" }, { "LifeBoard.house", "HouseServiceBoard" },
 	};
 
 	/// <summary>Objects whose open state is their active state: inactive at start.</summary>
@@ -65,7 +65,7 @@ public static class SceneBuilder
 	static readonly HashSet<string> ON_LAND = new HashSet<string> {
 		"UnitHero", "WorldManager.UNIT_BUILDING", "WorldManager.FLOOR_EDGE", "WorldManager.LIST_UNIT_MNS",
 		"WorldManager.LIST_UNIT_GEM", "WorldManager.LIST_DMG_LBL", "WorldManager.LIST_HIT_EFFECT",
-		"WorldManager.LIST_DROP_EFFECT",
+		"WorldManager.LIST_DROP_EFFECT", "UnitHero.UNIT_PET",
 	};
 
 	/// <summary>Width of a unit's collider box before its object's scale (one pixel of art).</summary>
@@ -88,20 +88,19 @@ public static class SceneBuilder
 		mPrefabImage = null;
 		if (scene == "FieldScene") {
 			// The cameras come first: the main one is Camera.main.
-			Shared(mGame.GetType("MainCamera"), null, "MainCamera").gameObject.AddComponent<Camera>();
-			Shared(mGame.GetType("BackCamera"), null, "BackCamera").gameObject.AddComponent<Camera>();
+			Shared(mGame.GetType("MainCamera")).gameObject.AddComponent<Camera>();
+			Shared(mGame.GetType("BackCamera")).gameObject.AddComponent<Camera>();
 		}
-		Shared(mGame.GetType(scene + "Manager"), null, scene + "Manager");
+		Shared(mGame.GetType(scene + "Manager"));
 		if (scene == "FieldScene") {
 			// Held by no field: its open button sits on the menu's debug button.
-			Shared(mGame.GetType("DebugMenuBoard"), null, "DebugMenuBoard");
+			Shared(mGame.GetType("DebugMenuBoard"));
 		}
-		foreach (Component c in mShared.Values.ToList()) {
-			string name = c.GetType().Name;
-			if (INSIDE.TryGetValue(name, out string outer) && mShared.TryGetValue(outer, out Component board)) {
-				c.transform.SetParent(board.transform);
+		foreach (var shared in mShared.ToList()) {
+			if (INSIDE.TryGetValue(shared.Key, out string outer) && mShared.TryGetValue(outer, out Component board)) {
+				shared.Value.transform.SetParent(board.transform);
 			}
-			if (CLOSED.Contains(name)) c.gameObject.SetActive(false);
+			if (CLOSED.Contains(shared.Key)) shared.Value.gameObject.SetActive(false);
 		}
 		if (mShared.TryGetValue("LogBoard", out Component log)) {
 			GameObject board = (GameObject)Field(log, "BOARD");
@@ -116,7 +115,7 @@ public static class SceneBuilder
 	static object Field(Component c, string name) { return c.GetType().GetField(name).GetValue(c); }
 
 	/// <summary>The scene's one object of a game type, made on first use.</summary>
-	static Component Shared(Type type, Transform parent, string name)
+	static Component Shared(Type type)
 	{
 		if (mShared.TryGetValue(type.Name, out Component c)) return c;
 		c = Make(type, mRoot.transform, type.Name);
@@ -196,8 +195,8 @@ public static class SceneBuilder
 			}
 			return board;
 		}
-		if (ft.Assembly == mGame && !PER_FIELD.Contains(ft.Name) && f.Name != "UNIT_PET") {
-			Component shared = Shared(ft, null, ft.Name);
+		if (ft.Assembly == mGame && !PER_FIELD.Contains(ft.Name)) {
+			Component shared = Shared(ft);
 			Place(shared, ft.Name, ft.Name);
 			return shared;
 		}
@@ -207,7 +206,6 @@ public static class SceneBuilder
 			MakeCollider(holder, c);
 		} else {
 			Place(c, own, key);
-			if (CLOSED.Contains(own)) c.gameObject.SetActive(false);
 			Fill(c);
 		}
 		return c;
@@ -216,8 +214,8 @@ public static class SceneBuilder
 	/// <summary>Puts a unit under LandOffset's object, and closes a closed template.</summary>
 	static void Place(Component c, string own, string key)
 	{
-		if (ON_LAND.Contains(own) || ON_LAND.Contains(key) || ON_LAND.Contains(c.GetType().Name) || c.GetType().Name == "UnitMonster" && own == "UnitHero.UNIT_PET") {
-			Component land = Shared(mGame.GetType("LandOffset"), null, "LandOffset");
+		if (ON_LAND.Contains(own) || ON_LAND.Contains(key) || ON_LAND.Contains(c.GetType().Name)) {
+			Component land = Shared(mGame.GetType("LandOffset"));
 			c.transform.SetParent(land.transform);
 		}
 		if (CLOSED.Contains(own) || CLOSED.Contains(key)) c.gameObject.SetActive(false);
@@ -245,7 +243,7 @@ public static class SceneBuilder
 			unitType == "UnitBuilding" ? "USER_BUILDING" : "USER_GEM";
 		body.GetType().GetField(userField).SetValue(body, unit);
 		if (unitType == "UnitHero") {
-			body.GetType().GetField("WORLD_MANAGER").SetValue(body, Shared(mGame.GetType("WorldManager"), null, "WorldManager"));
+			body.GetType().GetField("WORLD_MANAGER").SetValue(body, Shared(mGame.GetType("WorldManager")));
 		}
 	}
 }

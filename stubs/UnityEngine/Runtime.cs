@@ -98,13 +98,11 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool loop;
 		public float volume = 1f;
-		public bool isPlaying { get; private set; }
 		public void Play()
 		{
-			isPlaying = true;
 			Console.WriteLine($"[BGM] {clip?.name} loop={loop} volume={volume:0.0}");
 		}
-		public void Stop() { isPlaying = false; }
+		public void Stop() { }
 		public void PlayOneShot(AudioClip c) { Console.WriteLine($"[SE] {c?.name} volume={volume:0.0}"); }
 	}
 
