@@ -79,7 +79,7 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || !(f.IsPublic || engine)) continue;
+					if (f.IsDefined(typeof(NonSerializedAttribute)) || !(f.IsPublic || engine)) continue;
 					f.SetValue(dst, Remap(f.GetValue(src), map));
 				}
 			}
