@@ -140,12 +140,14 @@ public class MenuTests : PlayTest
 		Run("FieldSceneManager.BtnTweet");
 		Button tweet = GameHost.Find<FieldSceneManager>().BTN_TWEET;
 		Assert.False(tweet.interactable);
-		string png = Path.Combine(DIR, "minuteslash_ss.png");
+		string png = Out.ToString().Split('\n').First(l => l.StartsWith("[ScreenCapture] ")).Substring(16);
+		Assert.Equal(DIR, Path.GetDirectoryName(png));
 		Assert.True(File.Exists(png));
 		Run("wait 1");
 		Assert.True(tweet.interactable);
-		Assert.Contains("[Share] PlayTime[0h0m]", Out.ToString());
-		Assert.Contains(png, Out.ToString().Split('\n').First(l => l.StartsWith("[Share]")));
+		string share = Out.ToString().Split('\n').First(l => l.StartsWith("[Share]"));
+		Assert.StartsWith("[Share] PlayTime[0h0m]", share);
+		Assert.EndsWith(png, share);
 	}
 
 	[Fact]
