@@ -59,7 +59,7 @@ public class GameHost
 		if (words.Length == 0 || words[0].StartsWith("#")) return;
 		switch (words[0]) {
 		case "wait": Wait(float.Parse(words[1], CultureInfo.InvariantCulture)); return;
-		case "key": Input.HoldKey(Enum.Parse<KeyCode>(words[1])); Player.RunFrame(STEP); return;
+		case "key": Input.HoldKey(Enum.Parse<KeyCode>(words[1])); Player.RunFrame(STEP); Player.RunFrame(STEP); return;
 		case "pause": Player.SendToAll("OnApplicationPause", true); return;
 		case "resume": Player.SendToAll("OnApplicationPause", false); Player.RunFrame(STEP); return;
 		case "screen": Console.Write(Screen()); return;

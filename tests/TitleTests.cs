@@ -114,7 +114,7 @@ public class TitleTests : GameTest
 		Run("TitleSceneManager.BtnCredit", "key Escape");
 		Assert.Null(Shown("TXT_CREDIT"));
 		Assert.False(Host.Quit);
-		Run("wait 0.1", "key Escape");
+		Run("key Escape");
 		Assert.True(Host.Quit);
 	}
 }
