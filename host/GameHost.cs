@@ -156,13 +156,17 @@ public class GameHost
 		p.SetValue(control, p.PropertyType == typeof(string) ? value : Convert(p.PropertyType, args, ref next));
 	}
 
-	/// <summary>`show Type.FIELD.member`: reads back a value that `screen` does not print.</summary>
+	/// <summary>`show Type.FIELD.member` (FIELD[i] for a list's element): reads back a value that
+	/// `screen` does not print.</summary>
 	public static object Show(string path)
 	{
 		string[] parts = path.Split('.');
 		object value = Find(parts[0]);
-		foreach (string name in parts.Skip(1)) {
+		foreach (string part in parts.Skip(1)) {
+			string name = part.Split('[')[0];
 			value = (object)value.GetType().GetField(name)?.GetValue(value) ?? value.GetType().GetProperty(name).GetValue(value);
+			// FIELD[i]: an element of a list.
+			if (part.Contains('[')) value = ((System.Collections.IList)value)[int.Parse(part.Split('[', ']')[1])];
 		}
 		return value;
 	}
