@@ -32,6 +32,7 @@ public static class SceneBuilder
 		{ "ShopSelectBoard", "RoomBoard" }, { "WarpInputBoard", "RoomBoard" }, { "HouseServiceBoard", "RoomBoard" },
 		{ "ApologyBoard", "RoomBoard" }, { "EquipChangeBoard", "RoomBoard" }, { "EquipSetBoard", "RoomBoard" },
 		{ "RoomBackPanel", "RoomBoard" }, { "LifeBoard.house", "HouseServiceBoard" },
+		{ "EquipInfoBoard", "ShopSelectBoard" },
 	};
 
 	/// <summary>Objects whose open state is their active state: inactive at start.</summary>

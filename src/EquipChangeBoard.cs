@@ -189,7 +189,7 @@ public class EquipChangeBoard : MonoBehaviour
 			case EquipPartId.ID.ACCESSORY:
 				mPrevLevel		= UNIT_HERO.GetStatusData().GetAccessoryLevel();
 				mPrevAccessoryId= UNIT_HERO.GetStatusData().GetAccessoryParam().mAccessoryId;
-				// One is added for the "none" row, because the loop below starts at NONE and lists
+				// One is added for the "none" row, because the loop below starts at ZERO and lists
 				// it when its level is above zero; the counter shows the total without that row,
 				// e.g. 4 owned gives mItemNum 5 and a label of "4/..." against NUM minus one.
 				mItemNum = Global.Instance.GetBoxSD( id ).CountHasAccessoryNum() + 1;
@@ -669,7 +669,7 @@ public class EquipChangeBoard : MonoBehaviour
 		
 		bool isEng = Global.Instance.IsEnglish();
 		
-		// NONE is a valid pick that takes the accessory off, so level and name are blanked instead
+		// ZERO is a valid pick that takes the accessory off, so level and name are blanked instead
 		// of read from a param.
 		if ( id == AccessoryId.ID.ZERO ){
 			BSF_LEVEL.UpdateString( string.Empty );

@@ -245,7 +245,7 @@ public class EquipSelectButton : MonoBehaviour
 		// なしの場合は
 		if( id == AccessoryId.ID.ZERO ){
 			// An empty accessory slot is stored with level 0 so that choosing it passes level 0 to
-			// the change board, and no master data is read for NONE.
+			// the change board, and no master data is read for ZERO.
 			mLevel = 0;
 			mName  = string.Empty;
 			InitNone();
@@ -302,7 +302,7 @@ public class EquipSelectButton : MonoBehaviour
 
 		// なしの場合は
 		if( id == MonsterId.ID.ZERO ){
-			// Same as the accessory case: level 0, empty name, and no master data lookup for NONE.
+			// Same as the accessory case: level 0, empty name, and no master data lookup for ZERO.
 			mLevel = 0;
 			mName  = string.Empty;
 			InitNone();

@@ -234,7 +234,7 @@ public class LogBoard : MonoBehaviour {
     public void PrintGameOver ( int distance, MonsterId.ID mnsId ) {
         bool isEnglish = Global.Instance.IsEnglish();
         if ( isEnglish ) {
-            // NONE means there is no killer to name, so the monster lookup is skipped.
+            // ZERO means there is no killer to name, so the monster lookup is skipped.
             if ( mnsId != MonsterId.ID.ZERO ) {
                 AddLine( "Lost to " + MonsterParamMaster.GetParam( mnsId ).mNameEng + ". (" + distance + "km)", SPRITE_ICON_NONE );
             } else {
