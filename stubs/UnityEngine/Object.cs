@@ -51,6 +51,7 @@ namespace UnityEngine
 		static GameObject CloneTree(GameObject src, Dictionary<object, object> map)
 		{
 			var go = src.transform is RectTransform ? new GameObject(src.name, typeof(RectTransform)) : new GameObject(src.name);
+			go.mActiveSelf = src.mActiveSelf;
 			map[src] = go;
 			map[src.transform] = go.transform;
 			foreach (Component c in src.mComponents)
