@@ -61,6 +61,8 @@ public class EquipTests : PlayTest
 		TryOn(15);
 		Assert.Equal(tried, Hero.GetStatusData().GetWeaponParam().mNameEng);
 		Assert.Equal(tried, Shown("EquipChangeBoard/BSF_NAME"));
+		Assert.Equal("Sprites/Unit/weapon_" + WeaponParamMaster.GetParam((WeaponId.ID)5).mPicNo, Hero.SPRITE_WEAPON.sprite.name);
+		Assert.Equal(Hero.GetStatusData().GetSkillParam(0).CreateNameStr(true, Hero.GetStatusData().GetSkillLevel(0)), Shown("EquipChangeBoard/BSF_SKILL1"));
 		Run("EquipChangeBoard.BtnCancel", "wait 1");
 		Assert.Equal(WeaponId.ID.LONGSWORD, Hero.GetStatusData().GetWeaponParam().mWeaponId);
 

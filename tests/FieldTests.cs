@@ -149,11 +149,13 @@ public class FieldTests : PlayTest
 		Run("InputPanel.OnInputEnd", "wait 1");
 		string gold = Shown("BSF_GOLD");
 		int level = Hero.GetStatusData().GetLevel();
+		int owned = Global.Instance.GetBoxSD(EquipPartId.ID.PET).CountHasPetNum() + Global.Instance.GetBoxSD(EquipPartId.ID.WEAPON).CountHasWeaponNum();
 		Run("pause");
 		Restart();
 		Run("wait 3");
 		Assert.Equal("2km", Shown("GemBoard/BSF_DISTANCE"));
 		Assert.Equal(gold, Shown("BSF_GOLD"));
 		Assert.Equal(level, Hero.GetStatusData().GetLevel());
+		Assert.Equal(owned, Global.Instance.GetBoxSD(EquipPartId.ID.PET).CountHasPetNum() + Global.Instance.GetBoxSD(EquipPartId.ID.WEAPON).CountHasWeaponNum());
 	}
 }
