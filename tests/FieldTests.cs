@@ -83,9 +83,16 @@ public class FieldTests : PlayTest
 		PlayedSlot(300, 300);
 		ToField();
 		WalkRight();
-		Until(() => Global.Instance.GetBoxSD(EquipPartId.ID.WEAPON).CountHasWeaponNum() + Global.Instance.GetBoxSD(EquipPartId.ID.ARMOR).CountHasArmorNum()
+		Func<int> owned = () => Global.Instance.GetBoxSD(EquipPartId.ID.WEAPON).CountHasWeaponNum() + Global.Instance.GetBoxSD(EquipPartId.ID.ARMOR).CountHasArmorNum()
 			+ Global.Instance.GetBoxSD(EquipPartId.ID.SHIELD).CountHasShieldNum() + Global.Instance.GetBoxSD(EquipPartId.ID.ACCESSORY).CountHasAccessoryNum()
-			+ Global.Instance.GetBoxSD(EquipPartId.ID.PET).CountHasPetNum() > 3, 400, "an equipment dropped");
+			+ Global.Instance.GetBoxSD(EquipPartId.ID.PET).CountHasPetNum();
+		// Back and forth over the near areas, where this hero wins every fight.
+		for (int t = 0; t < 900 && owned() == 3; t++) {
+			Run("wait 1");
+			if (Psd.mCurrentPosition >= 4) Run("InputPanel.OnInputEnd", "InputPanel.OnInputStartDrag 40 480");
+			if (Psd.mCurrentPosition <= 1) WalkRight();
+		}
+		Assert.True(owned() > 3, "an equipment dropped");
 		Assert.Contains(GameHost.Find<LogBoard>().LIST_TXT_LINE, l => l.text.Contains(" from ") || l.text.Contains("becomes a pet"));
 	}
 

@@ -42,7 +42,7 @@ public class RoomTests : PlayTest
 	[Fact]
 	public void KingPagesHisLinesPaysHisGoldAndLeavingHeals()
 	{
-		PlayedSlot(1);
+		PlayedSlot(300);
 		ToField();
 		WalkRight();
 		Until(() => Psd.mKingsGold > 0 && Hero.GetStatusData().GetLifeRatio() < 1f, 120, "won gold for the king and got hurt");
