@@ -99,20 +99,22 @@ public class FieldTests : PlayTest
 	[Fact]
 	public void LevelUpOpensTheBoardWhosePointsStayInRange()
 	{
+		// Level 5 with 23 points given: 2 left, 7 after the next level.
+		PlayedSlot(10, level: 5, auto: 0);
 		ToField();
 		WalkRight();
 		StPtAssignmentBoard board = GameHost.Find<StPtAssignmentBoard>();
 		Until(() => board.IsOpenStPtAssignmentBaord(), 60, "level up");
-		Assert.Equal("5pt", Shown("BSF_REST_PT"));
+		Assert.Equal("7pt", Shown("BSF_REST_PT"));
 		Run("StPtAssignmentBoard.BtnStPtPow false");
-		Assert.Equal("1", Shown("DataBoard/BSF_POW"));
-		for (int i = 0; i < 6; i++) Run("StPtAssignmentBoard.BtnStPtPow true");
-		Assert.Equal("6", Shown("DataBoard/BSF_POW"));
+		Assert.Equal("10", Shown("DataBoard/BSF_POW"));
+		for (int i = 0; i < 8; i++) Run("StPtAssignmentBoard.BtnStPtPow true");
+		Assert.Equal("17", Shown("DataBoard/BSF_POW"));
 		Assert.Equal("0pt", Shown("BSF_REST_PT"));
 		Run("StPtAssignmentBoard.BtnOk", "wait 1", "pause");
 		Assert.False(board.IsOpenStPtAssignmentBaord());
 		Restart();
-		Assert.Equal(6, Psd.mStPtPow);
+		Assert.Equal(17, Psd.mStPtPow);
 	}
 
 	[Fact]

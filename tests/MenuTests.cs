@@ -42,33 +42,38 @@ public class MenuTests : PlayTest
 	[Fact]
 	public void StatusPointsNotYetGivenAreAssignedFromTheMenu()
 	{
+		PlayedSlot(10, level: 5, auto: 0);
 		ToField();
 		WalkRight();
 		StPtAssignmentBoard board = GameHost.Find<StPtAssignmentBoard>();
 		Until(() => board.IsOpenStPtAssignmentBaord(), 60, "level up");
 		Run("StPtAssignmentBoard.BtnOk", "wait 1", "InputPanel.OnInputEnd", "FieldSceneManager.BtnMenu", "wait 1");
 		Run("MenuPanel.BtnMenuListSpAssignment", "wait 1");
-		Assert.Equal("5pt", Shown("BSF_REST_PT"));
+		Assert.Equal("7pt", Shown("BSF_REST_PT"));
 		Run("StPtAssignmentBoard.BtnStPtVit true", "StPtAssignmentBoard.BtnStPtVit true", "StPtAssignmentBoard.BtnOk", "wait 1");
-		Assert.Equal("3", Shown("DataBoard/BSF_VIT"));
-		Assert.Equal(150, Hero.GetStatusData().GetMaxLife());
+		Assert.Equal("12", Shown("DataBoard/BSF_VIT"));
+		Assert.Equal(600, Hero.GetStatusData().GetMaxLife());
 	}
 
 	[Fact]
 	public void AutomaticPointsAreKeptAndAssignedAtTheNextLevelUp()
 	{
+		// A hero with points left to give, whose slot gives one POW point a level.
+		PlayedSlot(50, level: 30);
 		ToMenu();
 		Run("MenuPanel.BtnMenuListAutoAssignment", "wait 1", "AutoPtAssignmentBoard.BtnAutoPtVit false");
-		Assert.Equal("0pt", Shown("BSF_SUM_PT"));
+		Assert.Equal("1pt", Shown("BSF_SUM_PT"));
+		Assert.Null(Shown("BSF_ASSIGN_PT_VIT"));
 		Run("AutoPtAssignmentBoard.BtnAutoPtVit true", "AutoPtAssignmentBoard.BtnAutoPtVit true");
 		Assert.Equal("2", Shown("BSF_ASSIGN_PT_VIT"));
 		Run("AutoPtAssignmentBoard.BtnOk", "wait 1", "MenuPanel.BtnCloseMenu", "wait 1");
 		Assert.Equal(2, Hero.GetStatusData().GetAutoPt(StPointId.ID.VIT));
 
 		WalkRight();
-		Until(() => Hero.GetStatusData().GetLevel() > 1, 60, "level up");
+		Until(() => Hero.GetStatusData().GetLevel() > 30, 60, "level up");
 		Assert.False(GameHost.Find<StPtAssignmentBoard>().IsOpenStPtAssignmentBaord());
-		Assert.Equal(3, Hero.GetStatusData().GetStPt(StPointId.ID.VIT));
+		Assert.Equal(52, Hero.GetStatusData().GetStPt(StPointId.ID.VIT));
+		Assert.Equal(51, Hero.GetStatusData().GetStPt(StPointId.ID.POW));
 	}
 
 	[Fact]

@@ -14,17 +14,18 @@ public abstract class PlayTest : GameTest
 		Run("wait 3", "RoomBoard.BtnOut", "wait 1");
 	}
 
-	/// <summary>A slot played before, with automatic points set (no board at a level-up) and
-	/// the given stat points (300 wins its fights).</summary>
-	protected static void PlayedSlot(int points, int luck = 1, int gold = 0, int record = 0)
+	/// <summary>A slot played before: the given stat points (300 wins its fights) and, unless
+	/// auto is 0, an automatic point (no board at a level-up).</summary>
+	protected static void PlayedSlot(int points, int luck = 1, int gold = 0, int record = 0, int level = 1, int auto = 1)
 	{
 		Global.Instance.LoadGameSaveData(0);
+		Psd.mLevel = level;
 		Psd.mGemGold = gold;
 		Psd.mRecordPosition = record;
 		Psd.mStPtPow = points;
 		Psd.mStPtVit = points;
 		Psd.mStPtLuk = luck;
-		Psd.mAutoPtPow = 1;
+		Psd.mAutoPtPow = auto;
 		var hero = new HeroStatusData();
 		hero.DataCopyFromPlayerSaveData(Psd);
 		hero.ChangeWeapon(WeaponId.ID.LONGSWORD, 2);
