@@ -131,6 +131,22 @@ public class MenuTests : PlayTest
 	}
 
 	[Fact]
+	public void WithHitEffectsOffAFightNoLongerShakesTheCamera()
+	{
+		PlayedSlot(300);
+		ToMenu();
+		Run("MenuPanel.BtnMenuListOption", "wait 1", "OptionBoard.BtnSwitchHitEffect", "MenuPanel.BtnCloseMenu", "wait 1");
+		Transform camera = GameHost.Find<MainCamera>().transform;
+		WalkRight();
+		Until(() => Psd.mTotalKillNum >= 3 || camera.localPosition.x != 0f, 60, "three kills");
+		Assert.Equal(0f, camera.localPosition.x);
+
+		Run("FieldSceneManager.BtnMenu", "wait 1", "MenuPanel.BtnMenuListOption", "wait 1", "OptionBoard.BtnSwitchHitEffect", "MenuPanel.BtnCloseMenu", "wait 1");
+		WalkRight();
+		Until(() => camera.localPosition.x != 0f, 60, "a hit shakes the camera");
+	}
+
+	[Fact]
 	public void FeedbackBoardOpensEachPage()
 	{
 		ToMenu();
