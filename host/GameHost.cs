@@ -192,9 +192,7 @@ public class GameHost
 		var sb = new StringBuilder();
 		foreach (GameObject o in Objects()) {
 			if (!o.activeInHierarchy) continue;
-			string shown = o.GetComponent<Text>()?.text;
-			Component font = o.GetComponents(typeof(BitmapFont)).FirstOrDefault();
-			if (font != null) shown = ReadFont(o);
+			string shown = o.GetComponent<BitmapFont>() != null ? ReadFont(o) : o.GetComponent<Text>()?.text;
 			if (string.IsNullOrEmpty(shown)) continue;
 			sb.Append(Path(o)).Append(": ").Append(shown.Replace("\r\n", "\n").Replace("\n", "\\n")).Append('\n');
 		}
