@@ -99,12 +99,7 @@ public class FieldTests : PlayTest
 	[Fact]
 	public void LevelUpOpensTheBoardWhosePointsStayInRange()
 	{
-		// Level 5 with 23 points given: 2 left, 7 after the next level.
-		PlayedSlot(10, level: 5, auto: 0);
-		ToField();
-		WalkRight();
-		StPtAssignmentBoard board = GameHost.Find<StPtAssignmentBoard>();
-		Until(() => board.IsOpenStPtAssignmentBaord(), 60, "level up");
+		StPtAssignmentBoard board = PlayToLevelUpBoard();
 		Assert.Equal("7pt", Shown("BSF_REST_PT"));
 		Run("StPtAssignmentBoard.BtnStPtPow false");
 		Assert.Equal("10", Shown("DataBoard/BSF_POW"));

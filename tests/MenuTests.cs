@@ -42,11 +42,7 @@ public class MenuTests : PlayTest
 	[Fact]
 	public void StatusPointsNotYetGivenAreAssignedFromTheMenu()
 	{
-		PlayedSlot(10, level: 5, auto: 0);
-		ToField();
-		WalkRight();
-		StPtAssignmentBoard board = GameHost.Find<StPtAssignmentBoard>();
-		Until(() => board.IsOpenStPtAssignmentBaord(), 60, "level up");
+		PlayToLevelUpBoard();
 		Run("StPtAssignmentBoard.BtnOk", "wait 1", "InputPanel.OnInputEnd", "FieldSceneManager.BtnMenu", "wait 1");
 		Run("MenuPanel.BtnMenuListSpAssignment", "wait 1");
 		Assert.Equal("7pt", Shown("BSF_REST_PT"));

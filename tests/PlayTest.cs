@@ -50,4 +50,16 @@ public abstract class PlayTest : GameTest
 		WalkRight();
 		Until(() => Psd.mCurrentPosition == distance, 60 * distance, "reached " + distance);
 	}
+
+	/// <summary>Plays a level-5 slot (23 points given, no automatic points) until its level-up
+	/// board opens, with 7 points to give.</summary>
+	protected StPtAssignmentBoard PlayToLevelUpBoard()
+	{
+		PlayedSlot(10, level: 5, auto: 0);
+		ToField();
+		WalkRight();
+		StPtAssignmentBoard board = GameHost.Find<StPtAssignmentBoard>();
+		Until(() => board.IsOpenStPtAssignmentBaord(), 60, "level up");
+		return board;
+	}
 }
