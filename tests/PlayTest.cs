@@ -36,7 +36,7 @@ public abstract class PlayTest : GameTest
 		GameHost.Shutdown();
 	}
 
-	/// <summary>Runs frames until the condition holds; false if it does not within the time.</summary>
+	/// <summary>Runs frames until the condition holds; the test fails if it does not within the time.</summary>
 	protected void Until(Func<bool> condition, float seconds, string why)
 	{
 		for (float t = 0; t < seconds && !condition(); t += 0.1f) Run("wait 0.1");
