@@ -28,10 +28,15 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		/// <summary>GAME_DATA_PATH, else a folder under the user's local application data.</summary>
-		public static string persistentDataPath { get; set; } =
-			Environment.GetEnvironmentVariable("GAME_DATA_PATH") ??
+		static string mDataPath = Environment.GetEnvironmentVariable("GAME_DATA_PATH") ??
 			Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "idle-rpg");
+		/// <summary>GAME_DATA_PATH, else a folder under the user's local application data; made
+		/// when missing, as on a phone the folder always exists.</summary>
+		public static string persistentDataPath
+		{
+			get { Directory.CreateDirectory(mDataPath); return mDataPath; }
+			set { mDataPath = value; }
+		}
 		public static SystemLanguage systemLanguage
 		{
 			get { return (Environment.GetEnvironmentVariable("LANG") ?? "").StartsWith("ja") ? SystemLanguage.Japanese : SystemLanguage.English; }
