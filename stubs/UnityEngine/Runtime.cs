@@ -129,8 +129,8 @@ namespace UnityEngine
 	{
 		public Color backgroundColor;
 		public Rect rect = new Rect(0, 0, 1, 1);
-		/// <summary>Half the height of the view in world units.</summary>
-		public float orthographicSize = 2.4f;
+		/// <summary>Half the height of the view in world units: x -1.6 .. 1.6 across the width.</summary>
+		const float HALF_HEIGHT = 2.4f;
 
 		/// <summary>The first camera of the scene.</summary>
 		public static Camera main
@@ -145,7 +145,7 @@ namespace UnityEngine
 		// Orthographic: the screen's centre is the camera's position.
 		public Vector3 ScreenToWorldPoint(Vector3 p)
 		{
-			float unit = orthographicSize * 2f / Screen.height;
+			float unit = HALF_HEIGHT * 2f / Screen.height;
 			Vector3 pos = transform.position;
 			return new Vector3(pos.x + (p.x - Screen.width / 2f) * unit, pos.y + (p.y - Screen.height / 2f) * unit, p.z);
 		}
