@@ -64,7 +64,7 @@ namespace SocialConnector
 
 public static class ApplicationChrome
 {
-	public enum States { Unknown, Visible, VisibleOverContent, TranslucentOverContent, Hidden }
+	public enum States { Unknown, VisibleOverContent }
 	public static States statusBarState = States.Unknown;
 	public static States navigationBarState = States.Unknown;
 }
