@@ -24,7 +24,8 @@ public class AudioManager {
 	private SoundId.ID mSwitchBgm = SoundId.ID.NUM;
 
 	public AudioManager () {
-		if (UnityEngine.GameObject.Find("AudioManager") == null) {
+		mAudioManager = UnityEngine.GameObject.Find("AudioManager");
+		if (mAudioManager == null) {
 			mAudioManager = new UnityEngine.GameObject ();
 			mAudioManager.name = "AudioManager";
 			UnityEngine.Object.DontDestroyOnLoad (mAudioManager);

@@ -21,4 +21,13 @@ public class StartTests : GameTest
 		Assert.Equal("TitleScene", Player.CurrentScene);
 		Assert.Equal("No.1", Shown("BF_NO"));
 	}
+
+	[Fact]
+	public void SoundsPlayWhenTheirHolderObjectIsAlreadyThere()
+	{
+		Object.DontDestroyOnLoad(new GameObject("AudioManager"));
+		Host.Start();
+		Run("wait 3");
+		Assert.Contains("[BGM] Sounds/bgm_castle", Out.ToString());
+	}
 }
