@@ -407,7 +407,9 @@ public class EquipSetBoard : MonoBehaviour {
 
 		mSortList.Clear();
 		for(int i = 0; i < LIST_SET_BTN.Count; i ++) {
-			mSortList.Add(LIST_SET_BTN[i]);
+			if(LIST_SET_BTN[i].gameObject.activeSelf) {
+				mSortList.Add(LIST_SET_BTN[i]);
+			}
 		}
 
 		switch(type){

@@ -124,6 +124,11 @@ public class EquipTests : PlayTest
 		Assert.True(sets.LIST_SET_BTN[1].transform.localPosition.y > sets.LIST_SET_BTN[0].transform.localPosition.y);
 		Run("EquipSetBoard.BtnSortNo");
 		Assert.True(sets.LIST_SET_BTN[0].transform.localPosition.y > sets.LIST_SET_BTN[1].transform.localPosition.y);
+		// The empty row left hidden by the longer entry list takes no place in the sort.
+		Run("EquipSetBoard.BtnCancel", "wait 1", "RoomBoard.BtnSetEntry", "wait 1", "EquipSetBoard.BtnCancel", "wait 1",
+			"RoomBoard.BtnSetEquip", "wait 1", "EquipSetBoard.BtnSortTotalLevel");
+		Assert.False(sets.LIST_SET_BTN[2].gameObject.activeSelf);
+		Assert.Equal(-3f, sets.LIST_SET_BTN[1].transform.localPosition.y);
 	}
 
 	[Fact]
