@@ -801,6 +801,8 @@ public class WorldManager : MonoBehaviour
 		Global.Instance.GetPlayerSD().mMaxPosition = pos;
 		Global.Instance.ReserveSavePlayerSd();
         Global.Instance.SavePlayerSD( UNIT_HERO.GetStatusData() );
+		// A warp is not a walk: as at the start, no direction is carried, so no distance is added.
+		Global.Instance.GetPlayerSD().mPrevEnterDir = 0;
         EnterFloor( pos , enterDir );
         ChangeState((enterDir<0)?STATE.IN_LEFT_FIELD:STATE.IN_RIGHT_FIELD);
 		

@@ -186,9 +186,12 @@ public class RoomTests : PlayTest
 		Run("WarpInputBoard.BtnPay", "wait 1");
 		Assert.Equal(1, Psd.mCurrentPosition);
 		Psd.mGemGold = gold;
+		int walked = Psd.mTotalDistance;
 		Run("WarpInputBoard.BtnPay", "wait 1");
 		Assert.Equal(gold - 380, Psd.mGemGold);
 		Assert.Equal(20, Psd.mCurrentPosition);
+		// A warp is no walk.
+		Assert.Equal(walked, Psd.mTotalDistance);
 		Assert.False(Room.IsOpenRoomBoard());
 	}
 }
