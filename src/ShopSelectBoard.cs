@@ -128,9 +128,6 @@ public class ShopSelectBoard : MonoBehaviour {
 			TakeOff(true);
 			return;
 		}
-		// The price is stored even when the change fails; BtnBuy uses whatever price was recorded
-		// last.
-		mPrice = btn.GetPrice();
 		// 装備変更
 		bool changeFlg = false;
 		bool jumpFlg = false;
@@ -176,6 +173,8 @@ public class ShopSelectBoard : MonoBehaviour {
 			// was.
 			return;
 		}
+		// BtnBuy charges the price of the item worn, the last one whose change went through.
+		mPrice = btn.GetPrice();
 		// 装備品
 		AudioManager.Instance.PlayOneShotSe(SoundId.ID.SE_EQUIP);
 		UpdateEquipChange(jumpFlg);
