@@ -98,6 +98,9 @@ public class AdMobManager {
 		string bannerID = ANDROID_BANNER_ID;
 		string testDeviceID = ANDROID_TEST_DEVICE_ID;
 
+		if (mBannerView != null) {
+			mBannerView.Destroy ();
+		}
 		mBannerView = new BannerView(bannerID, smartBanner ? AdSize.SmartBanner : AdSize.Banner, AdPosition.Bottom);
 		// The test device is registered on every request, so that device receives test ads.
 		AdRequest request = new AdRequest.Builder().AddTestDevice(testDeviceID).Build();

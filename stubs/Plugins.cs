@@ -31,6 +31,7 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) { Console.WriteLine("[AdMob] banner loaded and shown: " + mId); }
 		public void Show() { Console.WriteLine("[AdMob] banner shown"); }
 		public void Hide() { Console.WriteLine("[AdMob] banner hidden"); }
+		public void Destroy() { Console.WriteLine("[AdMob] banner destroyed"); }
 	}
 
 	public class InterstitialAd
