@@ -117,9 +117,10 @@ public class FieldSceneManager : BaseSceneManager
 		string filePath = Application.persistentDataPath + "/" + fileName;
 
 		// スクショ
+		File.Delete( filePath );
 		ScreenCapture.CaptureScreenshot( fileName );
-		// Wait at most 120 frames for the file; skip the first 5 frames so an older file left from
-		// a previous share is not taken as done. If it never appears, the share still goes ahead
+		// The previous share's file is deleted first, so only the new one ends this wait of at most
+		// 120 frames (the first 5 are skipped). If it never appears, the share still goes ahead
 		// with this path.
 		for( int i = 0; i < 120; i++ )
 		{
