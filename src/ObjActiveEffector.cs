@@ -66,9 +66,7 @@ public class ObjActiveEffector : MonoBehaviour {
         } break;
         // スケールを0から1.
         case TYPE.SCALE_XY: {
-            // This one ignores mActive, so it always grows from 0 to full scale, even while
-            // hiding.
-            float ratio = mBaseScale * ( 1f - ( mActionTime / mBaseActionTime ) );
+            float ratio = mActive ? mBaseScale * ( 1f - ( mActionTime / mBaseActionTime ) ) : mBaseScale * ( mActionTime / mBaseActionTime );
             SetScaleXY( ratio, ratio );
         } break;
         // スケールを0から1 

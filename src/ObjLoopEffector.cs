@@ -44,15 +44,15 @@ public class ObjLoopEffector : MonoBehaviour {
         // スケール変動.
         case TYPE.SCALE_BIRON: {
             adjust = ACTION_SCALE * Mathf.Sin( Mathf.PI * 2f * ratio );
-            // With ACTION_SCALE 0.2, the scale swings from 0.8 to 1.2 once per interval.
-            // BASE_SCALE is never used, so the pulse always centres on 1.
-            MyGameobjectUtil.SetLocalScaleXY( gameObject, 1f + adjust, 1f + adjust );
+            // With ACTION_SCALE 0.2 and BASE_SCALE 1, the scale swings from 0.8 to 1.2 once per
+            // interval.
+            MyGameobjectUtil.SetLocalScaleXY( gameObject, BASE_SCALE + adjust, BASE_SCALE + adjust );
         } break;
         case TYPE.SCALE_XY_BIRON: {
             adjust = ACTION_SCALE * Mathf.Sin( Mathf.PI * 2f * ratio );
             // X and Y move in opposite directions, so the object stretches one way while it
             // squashes the other.
-            MyGameobjectUtil.SetLocalScaleXY( gameObject, 1f + adjust, 1f - adjust );
+            MyGameobjectUtil.SetLocalScaleXY( gameObject, BASE_SCALE + adjust, BASE_SCALE - adjust );
         } break;
         default:
             break;
