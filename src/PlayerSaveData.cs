@@ -265,11 +265,9 @@ public class PlayerSaveData {
 	 			mKingsGold = 99999;
 	 		}
 	 	} else {
-	 		++mKingsGold;
-	 		// A stored total above 9999 gained with the skill is pulled back down to 9999 by a
-	 		// later call without it.
-	 		if(mKingsGold > 09999) {
-	 			mKingsGold = 09999;
+	 		// A total above 9999 gained with the skill is kept, and grows no more without it.
+	 		if(mKingsGold < 09999) {
+	 			++mKingsGold;
 	 		}
 	 	}
 	 }
