@@ -61,7 +61,7 @@ public class SkillParamMaster {
 		) },
 		{ SkillId.ID.ADD_WATER, new SkillParamData(
 			SkillId.ID.ADD_WATER, SkillTypeId.ID.ADD_VALUE,
-			"WARK", "水属性", 2, 1, 10, 4,
+			"WATER", "水属性", 2, 1, 10, 4,
 			"WATER ELEMENTAL UP", "水属性値が上がる"
 		) },
 		{ SkillId.ID.ADD_LEAF, new SkillParamData(

@@ -520,7 +520,7 @@ public class TitleSceneManager : MonoBehaviour
 		Change2Yusei( MonsterId.ID.CHAMELEON, (6+2), "ドドンガ" );
 		Change2Yusei( MonsterId.ID.MANEATER, (19+3), "オラゴン" );
 		Change2Yusei( MonsterId.ID.KINGMUSH, (0+1), "アブミドリ" );
-		Change2Yusei( MonsterId.ID.GORILLA, (16+1), "ツエや" );
+		Change2Yusei( MonsterId.ID.GORILLA, (18+1), "ツエや" );
 	}
 
 	private void Change2Yusei( MonsterId.ID id, int picNo, string name )
