@@ -99,7 +99,7 @@ public class Background : MonoBehaviour
 		// 空の色を更新
 		int value = info.GetOptionValueSkyColor();
 		// Sky values outside 0..25 fall back to color id 9.
-		if (value < 0 || value >= 26) {
+		if (value < 0 || value >= (int)ColorId.ID.NUM) {
 			value = 9;
 		}
 		SKY.color = ColorMaster.GetColor((ColorId.ID)value);

@@ -136,13 +136,13 @@ public class DataBoard : MonoBehaviour {
 
 	public void UpdateStatusBoard(HeroStatusData heroSt) {
 		// Ids 0 to 6 are fed to SetStatus; any id without a case is silently skipped.
-		for( int i=0; i<7; i++ ){
+		for( int i=0; i<(int)StatusId.ID.NUM; i++ ){
 			StatusId.ID id = (StatusId.ID)i;
 			SetStatus( id, heroSt.GetStatusValue(id) );
 		}
 
 		// Starts at 1, so element id 0 is never shown; ids 1 to 5 are the five listed elements.
-		for( int i=1; i<6; i++ ){
+		for( int i=1; i<(int)ElementalId.ID.NUM; i++ ){
 			ElementalId.ID id = (ElementalId.ID)i;
 			SetElemental( id, heroSt.GetElementalValue(id) );
 		}

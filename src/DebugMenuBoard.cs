@@ -88,23 +88,23 @@ public class DebugMenuBoard : MonoBehaviour
 		// stronger gear. Each loop starts at 1, so ID 0 of every enum is never set. The upper
 		// bounds are exclusive, which covers 103 weapons, 78 armors, 72 shields, 68 accessories
 		// and 246 pets.
-		for (i = 1; i < 104; i++) 
+		for (i = 1; i < (int)WeaponId.ID.NUM; i++) 
 		{
 			Global.Instance.GetBoxSD(EquipPartId.ID.WEAPON).SetWeaponLevel((WeaponId.ID)i, lLv);
 		}
-		for (i = 1; i < 79; i++) 
+		for (i = 1; i < (int)ArmorId.ID.NUM; i++) 
 		{
 			Global.Instance.GetBoxSD(EquipPartId.ID.ARMOR).SetArmorLevel((ArmorId.ID)i, lLv);
 		}
-		for (i = 1; i < 73; i++) 
+		for (i = 1; i < (int)ShieldId.ID.NUM; i++) 
 		{
 			Global.Instance.GetBoxSD(EquipPartId.ID.SHIELD).SetShieldLevel((ShieldId.ID)i, lLv);
 		}
-		for (i = 1; i < 69; i++) 
+		for (i = 1; i < (int)AccessoryId.ID.NUM; i++) 
 		{
 			Global.Instance.GetBoxSD(EquipPartId.ID.ACCESSORY).SetAccessoryLevel((AccessoryId.ID)i, lLv);
 		}
-		for (i = 1; i < 247; i++) 
+		for (i = 1; i < (int)MonsterId.ID.NUM; i++) 
 		{
 			Global.Instance.GetBoxSD(EquipPartId.ID.PET).SetPetLevel((MonsterId.ID)i, lLv);
 		}
@@ -190,9 +190,8 @@ public class DebugMenuBoard : MonoBehaviour
 		int i = 0;
 
 		// お金
-		for (i = 0; i < 7; i++) {
-			// Gem IDs 0 through 6 are reached by casting the loop index, so this assumes GemId.ID
-			// has at least seven values starting at 0.
+		for (i = 0; i < (int)GemId.ID.NUM; i++) {
+			// Every gem ID is reached by casting the loop index.
 			Global.Instance.GetPlayerSD().AddGemValue ((GemId.ID)(i), RandomManager.Instance.GetIntRand(20, 40));
 		}
 		// 道具
@@ -235,7 +234,7 @@ public class DebugMenuBoard : MonoBehaviour
 		int i = 0;
 
 		// お金
-		for (i = 0; i < 7; i++) {
+		for (i = 0; i < (int)GemId.ID.NUM; i++) {
 			Global.Instance.GetPlayerSD().AddGemValue ((GemId.ID)(i), RandomManager.Instance.GetIntRand(50, 200));
 		}
 		// 道具
@@ -276,7 +275,7 @@ public class DebugMenuBoard : MonoBehaviour
 		int i = 0;
 
 		// お金
-		for (i = 0; i < 7; i++) {
+		for (i = 0; i < (int)GemId.ID.NUM; i++) {
 			Global.Instance.GetPlayerSD().AddGemValue ((GemId.ID)(i), RandomManager.Instance.GetIntRand(50, 200));
 		}
 		// This gold comes on top of the random gold from the loop above.

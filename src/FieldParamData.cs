@@ -75,7 +75,7 @@ public class FieldParamData
         }
 
         // MonsterIDの範囲内ならその値に従う
-        if (0 <= value && value < 247)
+        if (0 <= value && value < (int)MonsterId.ID.NUM)
         {
             return (MonsterId.ID)value;
         }

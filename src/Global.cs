@@ -32,9 +32,9 @@ public class Global
         mFontColor = MyColorUtil.CreateColor(1255255255);
         mButtonColor = MyColorUtil.CreateColor(1255255255);
 
-        mBoxSavePath = new string[5];
-        mBoxSaveBkPath = new string[5];
-        mBoxSaveData = new BoxSaveData[5];
+        mBoxSavePath = new string[(int)EquipPartId.ID.NUM];
+        mBoxSaveBkPath = new string[(int)EquipPartId.ID.NUM];
+        mBoxSaveData = new BoxSaveData[(int)EquipPartId.ID.NUM];
 
         mPlayerSaveReserveFlg = false;
 
@@ -228,7 +228,7 @@ public class Global
 
         mPlayerSavePath = string.Format(SAVE_PATH_FMT, saveIndex, "psd", "");
         mPlayerSaveBkPath = string.Format(SAVE_PATH_FMT, saveIndex, "psd", "_bk");
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)EquipPartId.ID.NUM; i++)
         {
             mBoxSavePath[i] = string.Format(SAVE_PATH_FMT, saveIndex, "bsd" + i, "");
             mBoxSaveBkPath[i] = string.Format(SAVE_PATH_FMT, saveIndex, "bsd" + i, "_bk");
@@ -259,7 +259,7 @@ public class Global
         }
 
         // BoxSaveData
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)EquipPartId.ID.NUM; i++)
         {
             System.Object objSuxBox = LoadSaveData(mBoxSavePath[i]);
             if (objSuxBox != null)
@@ -337,7 +337,7 @@ public class Global
         // PlayerSaveData
         DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "psd", ""));
         DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "psd", "_bk"));
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)EquipPartId.ID.NUM; i++)
         {
             DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "bsd" + i, ""));
             DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "bsd" + i, "_bk"));
@@ -464,7 +464,7 @@ public class Global
     /// </summary>
     public void SaveAllBoxSD()
     {
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)EquipPartId.ID.NUM; i++)
         {
             SaveBoxSD((EquipPartId.ID)i);
         }

@@ -56,9 +56,9 @@ public class HeroStatusData
 		this.mLevel = 1;
 		this.mNextLevelExp = 1;
 		this.mNowLife = 1;
-		this.mStPtArray = new int[5];
-		this.mAutoPtArray = new int[5];
-		for(int i = 0; i < 5; i++)
+		this.mStPtArray = new int[(int)StPointId.ID.NUM];
+		this.mAutoPtArray = new int[(int)StPointId.ID.NUM];
+		for(int i = 0; i < (int)StPointId.ID.NUM; i++)
 		{
 			this.mStPtArray[i] = 1;
 			this.mAutoPtArray[i] = 0;
@@ -75,13 +75,13 @@ public class HeroStatusData
 		this.mPetParam = MonsterParamMaster.GetParam(MonsterId.ID.ZERO);
 		this.mPetLevel = 1;
 		
-		this.mStatusValueArray = new long[7];
-		for(int i = 0; i < 7; i++)
+		this.mStatusValueArray = new long[(int)StatusId.ID.NUM];
+		for(int i = 0; i < (int)StatusId.ID.NUM; i++)
 		{
 			this.mStatusValueArray[i] = 1;
 		}
-		this.mElementalValueArray = new int[6];
-		for(int i = 0; i < 6; i++)
+		this.mElementalValueArray = new int[(int)ElementalId.ID.NUM];
+		for(int i = 0; i < (int)ElementalId.ID.NUM; i++)
 		{
 			this.mElementalValueArray[i] = 0;
 		}
@@ -627,7 +627,7 @@ public class HeroStatusData
 	public int CalcTotalStPt()
 	{
 		int totalStPt = 0;
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < (int)StPointId.ID.NUM; i++)
 		{
 			totalStPt += this.mStPtArray[i];
 		}
@@ -681,7 +681,7 @@ public class HeroStatusData
 	public int CalcSumAutoPt()
 	{
 		int sum = 0;
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < (int)StPointId.ID.NUM; i++)
 		{
 			sum += this.mAutoPtArray[i];
 		}
@@ -745,7 +745,7 @@ public class HeroStatusData
 		// returns true when nothing was applied.
 		if(this.CalcRestStPt() >= sum)
 		{
-			for(int i = 0; i < 5; i++)
+			for(int i = 0; i < (int)StPointId.ID.NUM; i++)
 			{
 				StPointId.ID id = (StPointId.ID)i;
 				this.AddStPt(id, this.mAutoPtArray[i]);

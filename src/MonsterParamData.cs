@@ -105,7 +105,7 @@ public class MonsterParamData {
 		case 2:	elmId = (mElm1st2nd3rd / 100) % 10;		break;
 		default:	return ElementalId.ID.NONE;
 		}
-		if(0 < elmId && elmId < 6) {
+		if(0 < elmId && elmId < (int)ElementalId.ID.NUM) {
 			return (ElementalId.ID)elmId;
 		}
 		
@@ -159,7 +159,7 @@ public class MonsterParamData {
 		case 1:	statusId = (mPetStatus1st2nd3rd / 100000) % 10;		break;
 		case 2:	statusId = (mPetStatus1st2nd3rd / 100) % 10;		break;
 		}
-		if(0 <= statusId && statusId < 7) {
+		if(0 <= statusId && statusId < (int)StatusId.ID.NUM) {
 			return (StatusId.ID)statusId;
 		}
 		
@@ -174,15 +174,15 @@ public class MonsterParamData {
 		switch(rank) {
 		case 0:
 			ratio = (mPetStatus1st2nd3rd / 1000000) % 100;
-			if(ratio == 0 && (mPetStatus1st2nd3rd / 100000000) % 10 < 7)	ratio = 100;
+			if(ratio == 0 && (mPetStatus1st2nd3rd / 100000000) % 10 < (int)StatusId.ID.NUM)	ratio = 100;
 			break;
 		case 1:
 			ratio = (mPetStatus1st2nd3rd / 1000) % 100;
-			if(ratio == 0 && (mPetStatus1st2nd3rd / 100000) % 10 < 7)	ratio = 100;
+			if(ratio == 0 && (mPetStatus1st2nd3rd / 100000) % 10 < (int)StatusId.ID.NUM)	ratio = 100;
 			break;
 		case 2:
 			ratio = (mPetStatus1st2nd3rd ) % 100;
-			if(ratio == 0 && (mPetStatus1st2nd3rd / 100) % 10 < 7)	ratio = 100;
+			if(ratio == 0 && (mPetStatus1st2nd3rd / 100) % 10 < (int)StatusId.ID.NUM)	ratio = 100;
 			break;
 		}
 		return ratio;
@@ -213,7 +213,7 @@ public class MonsterParamData {
 		case 2:	elmId = (mPetElm1st2nd3rd / 100) % 10;		break;
 		default:	return ElementalId.ID.NONE;
 		}
-		if(0 < elmId && elmId < 6) {
+		if(0 < elmId && elmId < (int)ElementalId.ID.NUM) {
 			return (ElementalId.ID)elmId;
 		}
 		
@@ -262,7 +262,7 @@ public class MonsterParamData {
 		case 1:	skillId = (mPetSkill1st2nd3rd / 1000) % 1000;		break;
 		case 2:	skillId = (mPetSkill1st2nd3rd ) % 1000;			break;
 		}
-		if(skillId >= 0 && skillId < 55) {
+		if(skillId >= 0 && skillId < (int)SkillId.ID.NUM) {
 			return (SkillId.ID)skillId;
 		}
 		
@@ -273,9 +273,9 @@ public class MonsterParamData {
 	 * ドロップ武器IDの取得.
 	 */
 	public WeaponId.ID GetDropWeaponId() {
-		// Ids past the accepted range (below 104) fall back to ZERO.
+		// Ids at or past WeaponId.ID.NUM fall back to ZERO.
 		int weaponId = (mDropWpnAmrSld / 1000000) % 1000;
-		if(0 <= weaponId && weaponId < 104) {
+		if(0 <= weaponId && weaponId < (int)WeaponId.ID.NUM) {
 			return (WeaponId.ID)weaponId;
 		}
 		
@@ -286,7 +286,7 @@ public class MonsterParamData {
 	 */
 	public ArmorId.ID GetDropArmorId() {
 		int armorId = (mDropWpnAmrSld / 1000) % 1000;
-		if(0 <= armorId && armorId < 79) {
+		if(0 <= armorId && armorId < (int)ArmorId.ID.NUM) {
 			return (ArmorId.ID)armorId;
 		}
 		
@@ -297,7 +297,7 @@ public class MonsterParamData {
 	 */
 	public ShieldId.ID GetDropShieldId() {
 		int shieldId = (mDropWpnAmrSld ) % 1000;
-		if(0 <= shieldId && shieldId < 73) {
+		if(0 <= shieldId && shieldId < (int)ShieldId.ID.NUM) {
 			return (ShieldId.ID)shieldId;
 		}
 		
@@ -308,7 +308,7 @@ public class MonsterParamData {
 	 */
 	public AccessoryId.ID GetDropAccessoryId() {
 		int accessoryId = (mDropAceGemTmp / 1000000) % 1000;
-		if(0 <= accessoryId && accessoryId < 69) {
+		if(0 <= accessoryId && accessoryId < (int)AccessoryId.ID.NUM) {
 			return (AccessoryId.ID)accessoryId;
 		}
 		
@@ -320,7 +320,7 @@ public class MonsterParamData {
 	public GemId.ID GetDropGemId() {
 		// A single digit at 10^5. Digits 7..9 fall back to GOLD rather than ZERO.
 		int gemId = (mDropAceGemTmp / 100000) % 10;
-		if(0 <= gemId && gemId < 7) {
+		if(0 <= gemId && gemId < (int)GemId.ID.NUM) {
 			return (GemId.ID)gemId;
 		}
 		

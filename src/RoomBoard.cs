@@ -502,9 +502,8 @@ public class RoomBoard : MonoBehaviour
 				if (minWeaponLevel < 1) {
 					minWeaponLevel = 1;
 				}
-				// Loop bounds are fixed ID counts for each enum. Adding items to an enum requires
-				// raising the matching bound.
-				for (int i = 1; i < 104; i++) {
+				// Each loop runs over every ID of its enum but ZERO.
+				for (int i = 1; i < (int)WeaponId.ID.NUM; i++) {
 					WeaponId.ID checkId = (WeaponId.ID)i;
 					int checkLevel = Global.Instance.GetBoxSD(EquipPartId.ID.WEAPON).GetWeaponLevel(checkId);
 					if (checkLevel >= minWeaponLevel) {
@@ -518,7 +517,7 @@ public class RoomBoard : MonoBehaviour
 				if (minArmorLevel < 1) {
 					minArmorLevel = 1;
 				}
-				for (int i = 1; i < 79; i++) {
+				for (int i = 1; i < (int)ArmorId.ID.NUM; i++) {
 					ArmorId.ID checkId = (ArmorId.ID)i;
 					int checkLevel = Global.Instance.GetBoxSD(EquipPartId.ID.ARMOR).GetArmorLevel(checkId);
 					if (checkLevel >= minArmorLevel) {
@@ -532,7 +531,7 @@ public class RoomBoard : MonoBehaviour
 				if (minShieldLevel < 1) {
 					minShieldLevel = 1;
 				}
-				for (int i = 1; i < 73; i++) {
+				for (int i = 1; i < (int)ShieldId.ID.NUM; i++) {
 					ShieldId.ID checkId = (ShieldId.ID)i;
 					int checkLevel = Global.Instance.GetBoxSD(EquipPartId.ID.SHIELD).GetShieldLevel(checkId);
 					if (checkLevel >= minShieldLevel) {
@@ -546,7 +545,7 @@ public class RoomBoard : MonoBehaviour
 				if (minAccessoryLevel < 1) {
 					minAccessoryLevel = 1;
 				}
-				for (int i = 1; i < 69; i++) {
+				for (int i = 1; i < (int)AccessoryId.ID.NUM; i++) {
 					AccessoryId.ID checkId = (AccessoryId.ID)i;
 					int checkLevel = Global.Instance.GetBoxSD(EquipPartId.ID.ACCESSORY).GetAccessoryLevel(checkId);
 					if (checkLevel >= minAccessoryLevel) {
@@ -565,7 +564,7 @@ public class RoomBoard : MonoBehaviour
 				if (minPetLevel < 1) {
 					minPetLevel = 1;
 				}
-				for (int i = 1; i < 247; i++) {
+				for (int i = 1; i < (int)MonsterId.ID.NUM; i++) {
 					MonsterId.ID checkId = (MonsterId.ID)i;
 					int checkLevel = Global.Instance.GetBoxSD(EquipPartId.ID.PET).GetPetLevel(checkId);
 					if (checkLevel >= minPetLevel) {

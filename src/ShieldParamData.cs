@@ -65,7 +65,7 @@ public class ShieldParamData {
 		case 2:	elmId = (mElm1st2nd3rd / 100) % 10;		break;
 		default:	return ElementalId.ID.NONE;
 		}
-		if(0 < elmId && elmId < 6) {
+		if(0 < elmId && elmId < (int)ElementalId.ID.NUM) {
 			return (ElementalId.ID)elmId;
 		}
 		
@@ -113,15 +113,15 @@ public class ShieldParamData {
 	 * スキルIDの取得
 	 */
 	public SkillId.ID GetSkillId(int index) {
-		// 3-digit ids. Values of 55 and above or a bad index give ZERO, and an index outside 0..2
-		// reads 0.
+		// 3-digit ids. Values of SkillId.ID.NUM and above or a bad index give ZERO, and an index
+		// outside 0..2 reads 0.
 		int skillId = 0;
 		switch(index) {
 		case 0:	skillId = (mSkill1st2nd3rd / 1000000) % 1000;	break;
 		case 1:	skillId = (mSkill1st2nd3rd / 1000) % 1000;		break;
 		case 2:	skillId = (mSkill1st2nd3rd ) % 1000;			break;
 		}
-		if(skillId >= 0 && skillId < 55) {
+		if(skillId >= 0 && skillId < (int)SkillId.ID.NUM) {
 			return (SkillId.ID)skillId;
 		}
 		

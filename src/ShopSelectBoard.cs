@@ -364,7 +364,7 @@ public class ShopSelectBoard : MonoBehaviour {
 			}
 			if(mWeaponItemList.Count < LIST_BTN.Count) {
 				List<WeaponId.ID> soldOutWeaponId = new List<WeaponId.ID>();
-				for(int i = 1; i < 104; i++) {
+				for(int i = 1; i < (int)WeaponId.ID.NUM; i++) {
 					int soldOutLevel = Global.Instance.GetBoxSD(EquipPartId.ID.WEAPON).GetWeaponLevel((WeaponId.ID)i);
 					// Fill-ins are owned items whose level is under the current distance. Example:
 					// at distance 5, a level-3 item qualifies but a level-5 one does not.
@@ -397,7 +397,7 @@ public class ShopSelectBoard : MonoBehaviour {
 			}
 			if(mArmorItemList.Count < LIST_BTN.Count) {
 				List<ArmorId.ID> soldOutArmorId = new List<ArmorId.ID>();
-				for(int i = 1; i < 79; i++) {
+				for(int i = 1; i < (int)ArmorId.ID.NUM; i++) {
 					int soldOutLevel = Global.Instance.GetBoxSD(EquipPartId.ID.ARMOR).GetArmorLevel((ArmorId.ID)i);
 					if(0 < soldOutLevel && soldOutLevel < sequ) {
 						soldOutArmorId.Add((ArmorId.ID)i);
@@ -424,7 +424,7 @@ public class ShopSelectBoard : MonoBehaviour {
 			}
 			if(mShieldItemList.Count < LIST_BTN.Count) {
 				List<ShieldId.ID> soldOutShieldId = new List<ShieldId.ID>();
-				for(int i = 1; i < 73; i++) {
+				for(int i = 1; i < (int)ShieldId.ID.NUM; i++) {
 					int soldOutLevel = Global.Instance.GetBoxSD(EquipPartId.ID.SHIELD).GetShieldLevel((ShieldId.ID)i);
 					if(0 < soldOutLevel && soldOutLevel < sequ) {
 						soldOutShieldId.Add((ShieldId.ID)i);
@@ -451,7 +451,7 @@ public class ShopSelectBoard : MonoBehaviour {
 			}
 			if(mAccessoryItemList.Count < LIST_BTN.Count) {
 				List<AccessoryId.ID> soldOutAccessoryId = new List<AccessoryId.ID>();
-				for(int i = 1; i < 69; i++) {
+				for(int i = 1; i < (int)AccessoryId.ID.NUM; i++) {
 					int soldOutLevel = Global.Instance.GetBoxSD(EquipPartId.ID.ACCESSORY).GetAccessoryLevel((AccessoryId.ID)i);
 					if(0 < soldOutLevel && soldOutLevel < sequ) {
 						soldOutAccessoryId.Add((AccessoryId.ID)i);
@@ -474,7 +474,7 @@ public class ShopSelectBoard : MonoBehaviour {
 			// every pet slot comes from owned pets or ZERO.
 			if(mPetItemList.Count < LIST_BTN.Count) {
 				List<MonsterId.ID> soldOutPetId = new List<MonsterId.ID>();
-				for(int i = 1; i < 247; i++) {
+				for(int i = 1; i < (int)MonsterId.ID.NUM; i++) {
 					int soldOutLevel = Global.Instance.GetBoxSD(EquipPartId.ID.PET).GetPetLevel((MonsterId.ID)i);
 					if(0 < soldOutLevel && soldOutLevel < sequ) {
 						soldOutPetId.Add((MonsterId.ID)i);

@@ -352,10 +352,9 @@ public class SkillComboMaster {
 			v = comboValue % 1000;
 			break;
 		}
-		// Slot values of 55 or more, and the negative remainders that a negative comboValue
-		// produces, are not cast to SkillId.ID. They return ZERO instead. Adding skill ids at 55
-		// or above means raising this bound.
-		if( 0 <= v && v < 55 ) {
+		// Slot values of SkillId.ID.NUM or more, and the negative remainders that a negative
+		// comboValue produces, are not cast to SkillId.ID. They return ZERO instead.
+		if( 0 <= v && v < (int)SkillId.ID.NUM ) {
 			return (SkillId.ID)v;
 		}
 		return SkillId.ID.ZERO;

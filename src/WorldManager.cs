@@ -136,7 +136,7 @@ public class WorldManager : MonoBehaviour
         DATA_BOARD.UpdateTotalDistance(Global.Instance.GetPlayerSD().mTotalDistance);
         DATA_BOARD.UpdateLibrary(Global.Instance.CalcBoxLibraryRatio());
 		DATA_BOARD.UpdateNextExp(UNIT_HERO.GetStatusData().GetNextLevelExp());
-        for( int i=0 ; i<7 ; i++ )
+        for( int i=0 ; i<(int)GemId.ID.NUM ; i++ )
         {
             GemId.ID gid = (GemId.ID)i;
             GEM_BOARD.UpdateGem(gid , Global.Instance.GetPlayerSD().GetGemValue(gid) );
