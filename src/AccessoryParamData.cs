@@ -53,21 +53,21 @@ public class AccessoryParamData
 	/// </summary>
 	public StatusId.ID GetAddStatusIdByRank( int rank )
 	{
-		int num = -1;
+		int statusId = -1;
 		switch ( rank )
 		{
 		case 0:
-			num = (mStatus1st2ndWeight / 100000000) % 10;
+			statusId = (mStatus1st2ndWeight / 100000000) % 10;
 			break;
 			
 		case 1:
-			num = (mStatus1st2ndWeight / 100000) % 10;
+			statusId = (mStatus1st2ndWeight / 100000) % 10;
 			break;
 		}
 		
-		if ( 0 <= num && num < (int) StatusId.ID.NUM )
+		if ( 0 <= statusId && statusId < (int) StatusId.ID.NUM )
 		{
-			return (StatusId.ID) num;
+			return (StatusId.ID) statusId;
 		}
 			
 		return StatusId.ID.NUM;
@@ -129,19 +129,19 @@ public class AccessoryParamData
 	
 	public ElementalId.ID GetElementalIdByRank( int rank )
 	{
-		int num = 0;
+		int elmId = 0;
 		switch ( rank )
 		{
 		case 0:
-			num = (mElm1st2nd3rd / 100000000) % 10;
+			elmId = (mElm1st2nd3rd / 100000000) % 10;
 			break;
 			
 		case 1:
-			num = (mElm1st2nd3rd / 100000) % 10;
+			elmId = (mElm1st2nd3rd / 100000) % 10;
 			break;
 			
 		case 2:
-			num = (mElm1st2nd3rd / 100) % 10;
+			elmId = (mElm1st2nd3rd / 100) % 10;
 			break;
 			
 		default:
@@ -149,9 +149,9 @@ public class AccessoryParamData
 		}
 		
 		// A digit of NONE or anything at or past NUM reads as no element.
-		if ( (int) ElementalId.ID.NONE < num && num < (int) ElementalId.ID.NUM )
+		if ( (int) ElementalId.ID.NONE < elmId && elmId < (int) ElementalId.ID.NUM )
 		{
-			return (ElementalId.ID) num;
+			return (ElementalId.ID) elmId;
 		}
 		
 		return ElementalId.ID.NONE;
@@ -218,27 +218,27 @@ public class AccessoryParamData
 	
 	public SkillId.ID GetSkillId( int index )
 	{
-		int num = 0;
+		int skillId = 0;
 		
 		switch ( index )
 		{
 		case 0:
-			num = (mSkill1st2nd3rd / 1000000) % 1000;
+			skillId = (mSkill1st2nd3rd / 1000000) % 1000;
 			break;
 			
 		case 1:
-			num = (mSkill1st2nd3rd / 1000) % 1000;
+			skillId = (mSkill1st2nd3rd / 1000) % 1000;
 			break;
 			
 		case 2:
-			num = (mSkill1st2nd3rd % 1000);
+			skillId = (mSkill1st2nd3rd % 1000);
 			break;
 		}
 		
 		// Out-of-range ids fall back to SkillId.ID.ZERO.
-		if ( 0 <= num && num < (int) SkillId.ID.NUM )
+		if ( 0 <= skillId && skillId < (int) SkillId.ID.NUM )
 		{
-			return (SkillId.ID) num;
+			return (SkillId.ID) skillId;
 		}
 		
 		return SkillId.ID.ZERO;

@@ -53,28 +53,28 @@ public class ArmorParamData
 	
 	public ElementalId.ID GetElementalIdByRank( int rank )
 	{
-		int num = 0;
+		int elmId = 0;
 		switch ( rank )
 		{
 		case 0:
-			num = (mElm1st2nd3rd / 100000000) % 10;
+			elmId = (mElm1st2nd3rd / 100000000) % 10;
 			break;
 			
 		case 1:
-			num = (mElm1st2nd3rd / 100000) % 10;
+			elmId = (mElm1st2nd3rd / 100000) % 10;
 			break;
 			
 		case 2:
-			num = (mElm1st2nd3rd / 100) % 10;
+			elmId = (mElm1st2nd3rd / 100) % 10;
 			break;
 			
 		default:
 			return ElementalId.ID.NONE;
 		}
 		
-		if ( (int) ElementalId.ID.NONE < num && num < (int) ElementalId.ID.NUM )
+		if ( (int) ElementalId.ID.NONE < elmId && elmId < (int) ElementalId.ID.NUM )
 		{
-			return (ElementalId.ID) num;
+			return (ElementalId.ID) elmId;
 		}
 		
 		return ElementalId.ID.NONE;
@@ -141,26 +141,26 @@ public class ArmorParamData
 	
 	public SkillId.ID GetSkillId( int index )
 	{
-		int num = 0;
+		int skillId = 0;
 		
 		switch ( index )
 		{
 		case 0:
-			num = (mSkill1st2nd3rd / 1000000) % 1000;
+			skillId = (mSkill1st2nd3rd / 1000000) % 1000;
 			break;
 			
 		case 1:
-			num = (mSkill1st2nd3rd / 1000) % 1000;
+			skillId = (mSkill1st2nd3rd / 1000) % 1000;
 			break;
 			
 		case 2:
-			num = (mSkill1st2nd3rd % 1000);
+			skillId = (mSkill1st2nd3rd % 1000);
 			break;
 		}
 		
-		if ( 0 <= num && num < (int) SkillId.ID.NUM )
+		if ( 0 <= skillId && skillId < (int) SkillId.ID.NUM )
 		{
-			return (SkillId.ID) num;
+			return (SkillId.ID) skillId;
 		}
 		
 		return SkillId.ID.ZERO;

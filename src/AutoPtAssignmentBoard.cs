@@ -31,7 +31,7 @@ public class AutoPtAssignmentBoard : MonoBehaviour
 	}
 
 
-	public bool IsOpenAutoPtAssignmentBaord() {
+	public bool IsOpenAutoPtAssignmentBoard() {
 		// Reports the active state, which can differ from mOpenFlg while an open or close effect
 		// runs.
 		return gameObject.activeInHierarchy;

@@ -16,7 +16,7 @@ public class BlinkPanel : MonoBehaviour {
 
 	// ----------------------------------------------
 
-	float mBlingCount = 0;
+	float mBlinkCount = 0;
 	Image mImgPanel;
 
 	void Update () {
@@ -25,9 +25,9 @@ public class BlinkPanel : MonoBehaviour {
 			return;
 		}
 
-		mBlingCount -= Time.deltaTime;
-		if(mBlingCount <= 0) {
-			mBlingCount = BLINK_TIME;
+		mBlinkCount -= Time.deltaTime;
+		if(mBlinkCount <= 0) {
+			mBlinkCount = BLINK_TIME;
 		}
 
 		if(mImgPanel == null) {
@@ -38,7 +38,7 @@ public class BlinkPanel : MonoBehaviour {
 
 			// The count runs from BLINK_TIME down to 0, so sin goes 0 to 1 and back; opacity peaks
 			// at OPACITY_MAX halfway through the cycle.
-			MyImageUtil.SetOpacity( mImgPanel, OPACITY_MIN + (Mathf.Sin(Mathf.PI*(mBlingCount/BLINK_TIME))*dis )  );
+			MyImageUtil.SetOpacity( mImgPanel, OPACITY_MIN + (Mathf.Sin(Mathf.PI*(mBlinkCount/BLINK_TIME))*dis )  );
 		}
 	}
 }

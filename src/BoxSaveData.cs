@@ -69,10 +69,10 @@ public class BoxSaveData
 		int idNum = (int) WeaponId.ID.NUM;
 		for ( int i = 0; i < idNum; i++ )
 		{
-			int id = GetWeaponLevel( (WeaponId.ID) i );
-			if ( maxLevel < id )
+			int level = GetWeaponLevel( (WeaponId.ID) i );
+			if ( maxLevel < level )
 			{
-				maxLevel = id;
+				maxLevel = level;
 				maxId = (WeaponId.ID) i;
 			}
 		}
@@ -176,10 +176,10 @@ public class BoxSaveData
 		int idNum = (int) ArmorId.ID.NUM;
 		for ( int i = 0; i < idNum; i++ )
 		{
-			int id = GetArmorLevel( (ArmorId.ID) i );
-			if ( maxLevel < id )
+			int level = GetArmorLevel( (ArmorId.ID) i );
+			if ( maxLevel < level )
 			{
-				maxLevel = id;
+				maxLevel = level;
 				maxId = (ArmorId.ID) i;
 			}
 		}
@@ -275,10 +275,10 @@ public class BoxSaveData
 		int idNum = (int) ShieldId.ID.NUM;
 		for ( int i = 0; i < idNum; i++ )
 		{
-			int id = GetShieldLevel( (ShieldId.ID) i );
-			if ( maxLevel < id )
+			int level = GetShieldLevel( (ShieldId.ID) i );
+			if ( maxLevel < level )
 			{
-				maxLevel = id;
+				maxLevel = level;
 				maxId = (ShieldId.ID) i;
 			}
 		}
@@ -374,10 +374,10 @@ public class BoxSaveData
 		int idNum = (int) AccessoryId.ID.NUM;
 		for ( int i = 0; i < idNum; i++ )
 		{
-			int id = GetAccessoryLevel( (AccessoryId.ID) i );
-			if ( maxLevel < id )
+			int level = GetAccessoryLevel( (AccessoryId.ID) i );
+			if ( maxLevel < level )
 			{
-				maxLevel = id;
+				maxLevel = level;
 				maxId = (AccessoryId.ID) i;
 			}
 		}
@@ -473,10 +473,10 @@ public class BoxSaveData
 		int idNum = (int) MonsterId.ID.NUM;
 		for ( int i = 0; i < idNum; i++ )
 		{
-			int id = GetPetLevel( (MonsterId.ID) i );
-			if ( maxLevel < id )
+			int level = GetPetLevel( (MonsterId.ID) i );
+			if ( maxLevel < level )
 			{
-				maxLevel = id;
+				maxLevel = level;
 				maxId = (MonsterId.ID) i;
 			}
 		}

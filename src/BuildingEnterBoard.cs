@@ -20,7 +20,7 @@ public class BuildingEnterBoard : MonoBehaviour {
 
 	// ---------------------------------------------
 
-	private BuildingId.ID mBulidingId;
+	private BuildingId.ID mBuildingId;
 	private bool mOpenFlg = false;
 
 	// ---------------------------------------------
@@ -47,7 +47,7 @@ public class BuildingEnterBoard : MonoBehaviour {
 
 
 
-		mBulidingId = id;
+		mBuildingId = id;
 
 
 		bool eng = Global.Instance.IsEnglish();
@@ -91,7 +91,7 @@ public class BuildingEnterBoard : MonoBehaviour {
 			// room.
 			UNIT_HERO.StopHeroWalk();
 
-			ROOM_BOARD.OpenRoomBoard( mBulidingId, Global.Instance.GetPlayerSD().mCurrentPosition );
+			ROOM_BOARD.OpenRoomBoard( mBuildingId, Global.Instance.GetPlayerSD().mCurrentPosition );
 		}
 		else {
 			CloseBuildEnterBoard(true);

@@ -45,17 +45,17 @@ public class Global
         // システムセーブデータ
         mSystemSavePath = string.Format(SAVE_PATH_FMT, "", "system", "");
         mSystemSaveBkPath = string.Format(SAVE_PATH_FMT, "", "system", "_bk");
-        System.Object objSux = LoadSaveData(mSystemSavePath);
-        if (objSux != null)
+        System.Object systemObj = LoadSaveData(mSystemSavePath);
+        if (systemObj != null)
         {
-            mSystemSaveData = objSux as SystemSaveData;
+            mSystemSaveData = systemObj as SystemSaveData;
         }
         else
         {
-            objSux = LoadSaveData(mSystemSaveBkPath);
-            if (objSux != null)
+            systemObj = LoadSaveData(mSystemSaveBkPath);
+            if (systemObj != null)
             {
-                mSystemSaveData = objSux as SystemSaveData;
+                mSystemSaveData = systemObj as SystemSaveData;
             }
             else
             {
@@ -184,17 +184,17 @@ public class Global
 
         string saveFilePath = string.Format(SAVE_PATH_FMT, saveIndex, "psd", "");
         string saveFileBkPath = string.Format(SAVE_PATH_FMT, saveIndex, "psd", "_bk");
-        System.Object objSux = LoadSaveData(saveFilePath);
-        if (objSux != null)
+        System.Object playerObj = LoadSaveData(saveFilePath);
+        if (playerObj != null)
         {
-            psd = objSux as PlayerSaveData;
+            psd = playerObj as PlayerSaveData;
         }
         else
         {
-            objSux = LoadSaveData(saveFileBkPath);
-            if (objSux != null)
+            playerObj = LoadSaveData(saveFileBkPath);
+            if (playerObj != null)
             {
-                psd = objSux as PlayerSaveData;
+                psd = playerObj as PlayerSaveData;
             }
             else
             {
@@ -235,17 +235,17 @@ public class Global
         }
         mSetSavePath = string.Format(SAVE_PATH_FMT, saveIndex, "ssd", "");
         mSetSaveBkPath = string.Format(SAVE_PATH_FMT, saveIndex, "ssd", "_bk");
-        System.Object objSux = LoadSaveData(mPlayerSavePath);
-        if (objSux != null)
+        System.Object playerObj = LoadSaveData(mPlayerSavePath);
+        if (playerObj != null)
         {
-            mPlayerSaveData = objSux as PlayerSaveData;
+            mPlayerSaveData = playerObj as PlayerSaveData;
         }
         else
         {
-            objSux = LoadSaveData(mPlayerSaveBkPath);
-            if (objSux != null)
+            playerObj = LoadSaveData(mPlayerSaveBkPath);
+            if (playerObj != null)
             {
-                mPlayerSaveData = objSux as PlayerSaveData;
+                mPlayerSaveData = playerObj as PlayerSaveData;
             }
             else
             {
@@ -261,17 +261,17 @@ public class Global
         // BoxSaveData
         for (int i = 0; i < (int)EquipPartId.ID.NUM; i++)
         {
-            System.Object objSuxBox = LoadSaveData(mBoxSavePath[i]);
-            if (objSuxBox != null)
+            System.Object boxObj = LoadSaveData(mBoxSavePath[i]);
+            if (boxObj != null)
             {
-                mBoxSaveData[i] = objSuxBox as BoxSaveData;
+                mBoxSaveData[i] = boxObj as BoxSaveData;
             }
             else
             {
-                objSuxBox = LoadSaveData(mBoxSaveBkPath[i]);
-                if (objSuxBox != null)
+                boxObj = LoadSaveData(mBoxSaveBkPath[i]);
+                if (boxObj != null)
                 {
-                    mBoxSaveData[i] = objSuxBox as BoxSaveData;
+                    mBoxSaveData[i] = boxObj as BoxSaveData;
                 }
                 else
                 {
@@ -296,17 +296,17 @@ public class Global
         }
 
         // SetSaveData
-        System.Object objSux2 = LoadSaveData(mSetSavePath);
-        if (objSux2 != null)
+        System.Object setObj = LoadSaveData(mSetSavePath);
+        if (setObj != null)
         {
-            mSetSaveData = objSux2 as SetSaveData;
+            mSetSaveData = setObj as SetSaveData;
         }
         else
         {
-            objSux2 = LoadSaveData(mSetSaveBkPath);
-            if (objSux2 != null)
+            setObj = LoadSaveData(mSetSaveBkPath);
+            if (setObj != null)
             {
-                mSetSaveData = objSux2 as SetSaveData;
+                mSetSaveData = setObj as SetSaveData;
             }
             else
             {
@@ -335,21 +335,21 @@ public class Global
     public void DeleteGameSaveData(int saveIndex)
     {
         // PlayerSaveData
-        DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "psd", ""));
-        DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "psd", "_bk"));
+        DeleteSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "psd", ""));
+        DeleteSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "psd", "_bk"));
         for (int i = 0; i < (int)EquipPartId.ID.NUM; i++)
         {
-            DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "bsd" + i, ""));
-            DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "bsd" + i, "_bk"));
+            DeleteSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "bsd" + i, ""));
+            DeleteSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "bsd" + i, "_bk"));
         }
-        DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "ssd", ""));
-        DeletaGameSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "ssd", "_bk"));
+        DeleteSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "ssd", ""));
+        DeleteSaveData(string.Format(SAVE_PATH_FMT, saveIndex, "ssd", "_bk"));
     }
 
     /// <summary>
     /// セーブデータ削除
     /// </summary>
-    private void DeletaGameSaveData(string filePath)
+    private void DeleteSaveData(string filePath)
     {
         if (File.Exists(filePath) == true)
         {

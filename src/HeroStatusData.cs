@@ -1019,7 +1019,7 @@ public class HeroStatusData
 	// * 体当たり割合
 	// *
 	// */
-	public float GetTacleRatio()
+	public float GetTackleRatio()
 	{
 		return (float)this.mTackleLevel * 0.01f;
 	}

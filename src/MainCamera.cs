@@ -19,7 +19,7 @@ public class MainCamera : MonoBehaviour
 		// リソース解像度は２×３前提.
 
 		// ２：３に固定表示.
-		resetAspet();
+		resetAspect();
 
 		Camera cam = GetComponent<Camera>(); 
 		if (cam != null)
@@ -62,7 +62,7 @@ public class MainCamera : MonoBehaviour
 	
 
 	// アスペクトを再設定.
-	private void resetAspet()
+	private void resetAspect()
 	{
 		Camera cam = GetComponent<Camera>();
 		Rect rect = calcAspect(ASPECT_X, ASPECT_Y);

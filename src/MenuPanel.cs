@@ -86,13 +86,13 @@ public class MenuPanel : MonoBehaviour {
             MyImageUtil.SetOpacity( IMG_BACK_SCREEN, BACK_SCREEN_OPACITY * ratio );
         }
         // ステポイント割り振りボード.
-        if ( BTN_SP_ASSIGNMENT.interactable == false && ST_PT_ASSIGNMENT_BOARD.IsOpenStPtAssignmentBaord() == false ) {
+        if ( BTN_SP_ASSIGNMENT.interactable == false && ST_PT_ASSIGNMENT_BOARD.IsOpenStPtAssignmentBoard() == false ) {
             // Finishing the assignment also triggers a new battle-target search, so closing this
             // panel any way has the same effect.
             FinishSpAssignment();
         }
         // 自動割り振りボード.
-        if ( BTN_AUTO_ASSIGNMENT.interactable == false && AUTO_PT_ASSIGNMENT_BOARD.IsOpenAutoPtAssignmentBaord() == false ) {
+        if ( BTN_AUTO_ASSIGNMENT.interactable == false && AUTO_PT_ASSIGNMENT_BOARD.IsOpenAutoPtAssignmentBoard() == false ) {
             FinishAutoAssignment();
         }
         // オプション.

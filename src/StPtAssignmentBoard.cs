@@ -68,7 +68,7 @@ public class StPtAssignmentBoard : MonoBehaviour
 	// public =============================
 
 	/* オープン */
-	public bool IsOpenStPtAssignmentBaord()
+	public bool IsOpenStPtAssignmentBoard()
 	{
 		// Reports the GameObject's active state, not mOpenFlg, so it stays true during the close
 		// animation while input is already blocked.

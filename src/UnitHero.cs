@@ -75,11 +75,11 @@ public class UnitHero : BaseObj
 				}
 				else if( mPose == POSE.DMG_REACTION )
 				{
-					moveSpeed = 1.0f - 0.7f*mStatusData.GetTacleRatio();
+					moveSpeed = 1.0f - 0.7f*mStatusData.GetTackleRatio();
 				}
 				else
 				{
-					moveSpeed = 0.6f - 0.5f*mStatusData.GetTacleRatio();
+					moveSpeed = 0.6f - 0.5f*mStatusData.GetTackleRatio();
 				}
 				AddPosX( moveSpeed * deltaTime * (IsLeft()?1:-1) );
 			}

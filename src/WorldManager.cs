@@ -993,7 +993,7 @@ public class WorldManager : MonoBehaviour
                     mStateOption = 0;
                     ST_PT_ASSIGNMENT_BOARD.OpenStPtAssignmentBoard( UNIT_HERO.GetStatusData().GetLevel() );
                 }
-			}else if( !ST_PT_ASSIGNMENT_BOARD.IsOpenStPtAssignmentBaord() ){
+			}else if( !ST_PT_ASSIGNMENT_BOARD.IsOpenStPtAssignmentBoard() ){
 				ChangeState(STATE.MAIN);
 				SearchBattleTarget();
 			}
@@ -1347,7 +1347,7 @@ public class WorldManager : MonoBehaviour
 	private bool IsPausingGame()
 	{
 		return MENU_PANEL.IsOpenMenu() 
-			|| ST_PT_ASSIGNMENT_BOARD.IsOpenStPtAssignmentBaord() 
+			|| ST_PT_ASSIGNMENT_BOARD.IsOpenStPtAssignmentBoard() 
 			|| ROOM_BOARD.IsOpenRoomBoard() 
 			|| LOG_BOARD.IsOpenLogBoard(false);
 	}

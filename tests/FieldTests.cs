@@ -107,7 +107,7 @@ public class FieldTests : PlayTest
 		Assert.Equal("17", Shown("DataBoard/BSF_POW"));
 		Assert.Equal("0pt", Shown("BSF_REST_PT"));
 		Run("StPtAssignmentBoard.BtnOk", "wait 1", "pause");
-		Assert.False(board.IsOpenStPtAssignmentBaord());
+		Assert.False(board.IsOpenStPtAssignmentBoard());
 		Restart();
 		Assert.Equal(17, Psd.mStPtPow);
 	}

@@ -67,7 +67,7 @@ public class MenuTests : PlayTest
 
 		WalkRight();
 		Until(() => Hero.GetStatusData().GetLevel() > 30, 60, "level up");
-		Assert.False(GameHost.Find<StPtAssignmentBoard>().IsOpenStPtAssignmentBaord());
+		Assert.False(GameHost.Find<StPtAssignmentBoard>().IsOpenStPtAssignmentBoard());
 		Assert.Equal(52, Hero.GetStatusData().GetStPt(StPointId.ID.VIT));
 		Assert.Equal(51, Hero.GetStatusData().GetStPt(StPointId.ID.POW));
 	}

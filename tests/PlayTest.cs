@@ -59,7 +59,7 @@ public abstract class PlayTest : GameTest
 		ToField();
 		WalkRight();
 		StPtAssignmentBoard board = GameHost.Find<StPtAssignmentBoard>();
-		Until(() => board.IsOpenStPtAssignmentBaord(), 60, "level up");
+		Until(() => board.IsOpenStPtAssignmentBoard(), 60, "level up");
 		return board;
 	}
 }
