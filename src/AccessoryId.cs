@@ -24,8 +24,8 @@ public class AccessoryId
     {
         // The lower bound starts after ZERO so the dummy entry is never the minimum pick. Whether
         // NUM itself can come back depends on GetIntRand's upper bound.
-        ID AccessoryId = (ID)RandomManager.Instance.GetIntRand((int)ID.ZERO + 1, (int)ID.NUM);
-        return AccessoryId;
+        ID accessoryId = (ID)RandomManager.Instance.GetIntRand((int)ID.ZERO + 1, (int)ID.NUM);
+        return accessoryId;
     }
 
     public enum ID : int

@@ -20,8 +20,8 @@ public class ArmorId
     public static ID GetRandomArmor()
     {
         // The random range begins at ZERO + 1 so the placeholder is not the lower bound.
-        ID ArmorId = (ID)RandomManager.Instance.GetIntRand((int)ID.ZERO + 1, (int)ID.NUM);
-        return ArmorId;
+        ID armorId = (ID)RandomManager.Instance.GetIntRand((int)ID.ZERO + 1, (int)ID.NUM);
+        return armorId;
     }
 
     public enum ID : int

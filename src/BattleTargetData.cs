@@ -50,9 +50,7 @@ public class BattleTargetData
 		HeroStatusData heroStatusData = hero.GetStatusData();
 		MonsterStatusData targetStatusData = target.GetStatusData();
 		MonsterParamData targetParamData = target.GetStatusData().GetParam();
-		bool weakUpFlg = false;
-		
-		weakUpFlg = heroStatusData.IsActiveSkill(SkillId.ID.WEAK_UP);
+		bool weakUpFlg = heroStatusData.IsActiveSkill(SkillId.ID.WEAK_UP);
 		
 		mDmg2EnemyArray[0] = CalcDamageValue(
 			heroStatusData.GetStatusValue(StatusId.ID.ATK),
@@ -108,9 +106,7 @@ public class BattleTargetData
 		
 		// The hero's resistance skill halves the weakness term on damage taken, mirroring the
 		// weakness skill on damage dealt.
-		bool resistanceUpFlg = false;
-		
-		resistanceUpFlg = heroStatusData.IsActiveSkill(SkillId.ID.RESISTANCE_UP);
+		bool resistanceUpFlg = heroStatusData.IsActiveSkill(SkillId.ID.RESISTANCE_UP);
 		
 		mDmg2HeroArray[0] = CalcDamageValue(
 			targetStatusData.GetStatusValue(StatusId.ID.ATK),

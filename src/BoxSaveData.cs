@@ -44,7 +44,7 @@ public class BoxSaveData
 	public int GetWeaponLevel( WeaponId.ID id )
 	{
 		// The ZERO id always reports level 1, whatever the array holds.
-		if ( (int) id == (int) WeaponId.ID.ZERO )
+		if ( id == WeaponId.ID.ZERO )
 		{
 			return 1;
 		}
@@ -154,7 +154,7 @@ public class BoxSaveData
 	
 	public int GetArmorLevel( ArmorId.ID id )
 	{
-		if ( (int) id == (int) ArmorId.ID.ZERO )
+		if ( id == ArmorId.ID.ZERO )
 		{
 			return 1;
 		}
@@ -253,7 +253,7 @@ public class BoxSaveData
 	
 	public int GetShieldLevel( ShieldId.ID id )
 	{
-		if ( (int) id == (int) ShieldId.ID.ZERO )
+		if ( id == ShieldId.ID.ZERO )
 		{
 			return 1;
 		}
@@ -352,7 +352,7 @@ public class BoxSaveData
 	
 	public int GetAccessoryLevel( AccessoryId.ID id )
 	{
-		if ( (int) id == (int) AccessoryId.ID.ZERO )
+		if ( id == AccessoryId.ID.ZERO )
 		{
 			return 1;
 		}
@@ -451,7 +451,7 @@ public class BoxSaveData
 	
 	public int GetPetLevel( MonsterId.ID id )
 	{
-		if ( (int) id == (int) MonsterId.ID.ZERO )
+		if ( id == MonsterId.ID.ZERO )
 		{
 			return 1;
 		}

@@ -38,8 +38,8 @@ public class Effect : MonoBehaviour
 		}
 		if (mSpriteRenderer != null) {
 			mSpriteRenderer.flipX = leftFlg;
-			// Color id 0 leaves the current color alone, so a reused effect keeps its last tint.
-			if ((int)color != 0) {
+			// ZERO leaves the current color alone, so a reused effect keeps its last tint.
+			if (color != ColorId.ID.ZERO) {
 				mSpriteRenderer.color = ColorMaster.GetColor(color);
 			}
 		}

@@ -402,7 +402,7 @@ public class EquipSetBoard : MonoBehaviour {
 	}
 
 	private void DoListSort(BTN_SORT_TYPE type) {
-		MyImageUtil.SetOpacity(BTN_SORT_NO.image, ((int)type==(int)BTN_SORT_TYPE.NO)?1f:0.5f);
+		MyImageUtil.SetOpacity(BTN_SORT_NO.image, (type==BTN_SORT_TYPE.NO)?1f:0.5f);
 		MyImageUtil.SetOpacity(BTN_SORT_TOTAL_LEVEL.image, ((type==BTN_SORT_TYPE.TOTAL_LEVEL) ?1f:0.5f));
 
 		mSortList.Clear();

@@ -20,8 +20,8 @@ public class ShieldId
     public static ID GetRandomShield()
     {
         // Picks from ZERO + 1 so the placeholder is not the lower bound.
-        ID ShieldId = (ID)RandomManager.Instance.GetIntRand((int)ID.ZERO + 1, (int)ID.NUM);
-        return ShieldId;
+        ID shieldId = (ID)RandomManager.Instance.GetIntRand((int)ID.ZERO + 1, (int)ID.NUM);
+        return shieldId;
     }
 
     public enum ID : int

@@ -178,11 +178,11 @@ public class UnitMonster : BaseObj
 		// This size has a single picture, so all three slots share it; other sizes need three
 		// sprites from mPicNo onward.
 		if (mStatusData.GetParam().mSizeId == MonsterSizeId.ID.YUSEI_16) {
-			for (int i = 0; i < (int)mPicArray.Length; i++) {
+			for (int i = 0; i < mPicArray.Length; i++) {
 				mPicArray[i] = picArray[mStatusData.GetParam().mPicNo];
 			}
 		} else {
-			for (int i = 0; i < (int)mPicArray.Length; i++) {
+			for (int i = 0; i < mPicArray.Length; i++) {
 				mPicArray[i] = picArray[mStatusData.GetParam().mPicNo + i];
 			}
 		}

@@ -139,9 +139,9 @@ public class WeaponId {
 	}
 
 	public static WeaponId.ID GetRandomWeapon () {
-		// Draws from 1 so ZERO is never picked; this assumes GetIntRand excludes its upper bound,
-		// so NUM itself never comes back.
-		WeaponId.ID id = (WeaponId.ID)RandomManager.Instance.GetIntRand(1, (int)WeaponId.ID.NUM);
+		// Draws from ZERO + 1 so ZERO is never picked; this assumes GetIntRand excludes its upper
+		// bound, so NUM itself never comes back.
+		WeaponId.ID id = (WeaponId.ID)RandomManager.Instance.GetIntRand((int)WeaponId.ID.ZERO + 1, (int)WeaponId.ID.NUM);
 
 		return id;
 	}
