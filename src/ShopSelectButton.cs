@@ -22,16 +22,16 @@ public class ShopSelectButton : MonoBehaviour
 	// =============== private ===============
 
 	/* ショップのタイプ */
-	private EquipPartId.ID mEquipPartId = default(EquipPartId.ID);
+	private EquipPartId.ID mEquipPartId = EquipPartId.ID.WEAPON;
 
 	/* 装備レベル */
 	private int mLevel = 1;
 
 	/* 料金 */
-	private int mPrice = default(int);
+	private int mPrice = 0;
 
 	/* 売り切れ */
-	private bool mSoldOutFlg = default(bool);
+	private bool mSoldOutFlg = false;
 
 	/* 武器パラメータ */
 	private WeaponParamData mWeaponParam = null;

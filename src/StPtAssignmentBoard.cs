@@ -51,10 +51,10 @@ public class StPtAssignmentBoard : MonoBehaviour
 	// private ============================
 
 	/* 開いているか */
-	private bool mOpenFlg = default(bool);
+	private bool mOpenFlg = false;
 
 	/* 振りポイント */
-	private int mMaxPoint = default(int);
+	private int mMaxPoint = 0;
 
 	/* 今回使ったポイント */
 	private int[] mUsePointArray = null;

@@ -44,10 +44,10 @@ public class WarpInputBoard : MonoBehaviour
 	// private ============================
 	
 	/* 現在選択中のワープ先位置 */
-	private int mCurrentPos = default(int);
+	private int mCurrentPos = 0;
 	
 	/* ワープ料金 */
-	private int mWarpPrice = default(int);
+	private int mWarpPrice = 0;
 
 	/* フィールド情報 */
 	private FieldInfoData mFieldInfo = new FieldInfoData();

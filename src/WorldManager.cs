@@ -731,7 +731,7 @@ public class WorldManager : MonoBehaviour
 				mHitStopCount = 0.2f;
 				MAIN_CAMERA.DoShake( mHitStopCount , 2 );
 			}else{
-				mHitStopCount = 0.1f;
+				mHitStopCount = HIT_STOP_TIME;
 				MAIN_CAMERA.DoShake( mHitStopCount , 1 );
 			}
 		}
