@@ -159,10 +159,10 @@ public class EquipChangeBoard : MonoBehaviour
 				BSF_LIST_NUM.UpdateString( mItemNum + "/" + (int)ArmorId.ID.NUM );
 				ChangeArmor( mPrevArmorId, mPrevLevel );
 				int armorCount = 0;
-				for ( ArmorId.ID wid = ArmorId.ID.ZERO + 1; wid < ArmorId.ID.NUM; wid++ ){
-					int lv = Global.Instance.GetBoxSD( id ).GetArmorLevel( wid );
+				for ( ArmorId.ID aid = ArmorId.ID.ZERO + 1; aid < ArmorId.ID.NUM; aid++ ){
+					int lv = Global.Instance.GetBoxSD( id ).GetArmorLevel( aid );
 					if ( lv > 0 ){
-						GetHasEquipListItem( armorCount ).InitArmor( wid, lv );
+						GetHasEquipListItem( armorCount ).InitArmor( aid, lv );
 						armorCount++;
 					}
 				}
@@ -176,10 +176,10 @@ public class EquipChangeBoard : MonoBehaviour
 				BSF_LIST_NUM.UpdateString( mItemNum + "/" + (int)ShieldId.ID.NUM );
 				ChangeShield( mPrevShieldId, mPrevLevel );
 				int shieldCount = 0;
-				for ( ShieldId.ID wid = ShieldId.ID.ZERO + 1; wid < ShieldId.ID.NUM; wid++ ){
-					int lv = Global.Instance.GetBoxSD( id ).GetShieldLevel( wid );
+				for ( ShieldId.ID sid = ShieldId.ID.ZERO + 1; sid < ShieldId.ID.NUM; sid++ ){
+					int lv = Global.Instance.GetBoxSD( id ).GetShieldLevel( sid );
 					if ( lv > 0 ){
-						GetHasEquipListItem( shieldCount ).InitShield( wid, lv );
+						GetHasEquipListItem( shieldCount ).InitShield( sid, lv );
 						shieldCount++;
 					}
 				}
@@ -196,10 +196,10 @@ public class EquipChangeBoard : MonoBehaviour
 				BSF_LIST_NUM.UpdateString( (mItemNum-1) + "/" + ((int)AccessoryId.ID.NUM - 1) );
 				ChangeAccessory( mPrevAccessoryId, mPrevLevel );
 				int accessoryCount = 0;
-				for ( AccessoryId.ID wid = AccessoryId.ID.ZERO; (int)wid < (int)AccessoryId.ID.NUM; wid++ ){
-					int lv = Global.Instance.GetBoxSD( id ).GetAccessoryLevel( wid );
+				for ( AccessoryId.ID accId = AccessoryId.ID.ZERO; accId < AccessoryId.ID.NUM; accId++ ){
+					int lv = Global.Instance.GetBoxSD( id ).GetAccessoryLevel( accId );
 					if ( lv > 0 ){
-						GetHasEquipListItem( accessoryCount ).InitAccessory( wid, lv );
+						GetHasEquipListItem( accessoryCount ).InitAccessory( accId, lv );
 						accessoryCount++;
 					}
 				}
@@ -215,10 +215,10 @@ public class EquipChangeBoard : MonoBehaviour
 				BSF_LIST_NUM.UpdateString( (mItemNum-1) + "/" + ((int)MonsterId.ID.NUM - 1) );
 				ChangePet( mPrevPetId, mPrevLevel );
 				int petCount = 0;
-				for ( MonsterId.ID wid = MonsterId.ID.ZERO; (int)wid < (int)MonsterId.ID.NUM; wid++ ){
-					int lv = Global.Instance.GetBoxSD( id ).GetPetLevel( wid );
+				for ( MonsterId.ID pid = MonsterId.ID.ZERO; pid < MonsterId.ID.NUM; pid++ ){
+					int lv = Global.Instance.GetBoxSD( id ).GetPetLevel( pid );
 					if ( lv > 0 ){
-						GetHasEquipListItem( petCount ).InitPet( wid, lv );
+						GetHasEquipListItem( petCount ).InitPet( pid, lv );
 						petCount++;
 					}
 				}
